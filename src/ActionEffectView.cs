@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class ActionEffectView : MonoBehaviour {
+
+	void Start () {
+	}
+	
+
+	void Update () {
+	
+	}
+}
