@@ -5,7 +5,6 @@ using pb = global::Google.Protobuf;
 using pbc = global::Google.Protobuf.Collections;
 using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
-namespace Game {
   /// <summary>
   /// Prompt telling a player which claims are open. Chipai, Pengpai and Hupai are varint fields 2
   /// to 4, Chipailist holds the candidate ChiOne entries and Playid is an int64.
@@ -15,7 +14,7 @@ namespace Game {
     /// The shared parser builds a fresh instance for every parse.
     /// </summary>
     private static readonly pb::MessageParser<TipChiPengHuResponse> _parser = new pb::MessageParser<TipChiPengHuResponse>(() => new TipChiPengHuResponse());
-    pb::IMessage pb::IMessage.Descriptor {
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
     }
 
@@ -24,7 +23,7 @@ namespace Game {
     public static pbr::MessageDescriptor Descriptor {
       // Index 17 is this type's position in the GameMsg descriptor's message list. It must follow
       // the message order in the schema, or reflection and JSON output describe the wrong type.
-      get { return global::Game.GameMsgReflection.Descriptor.MessageTypes[17]; }
+      get { return global::GameMsgReflection.Descriptor.MessageTypes[17]; }
     }
 
     public TipChiPengHuResponse() {
@@ -47,9 +46,9 @@ namespace Game {
       return new TipChiPengHuResponse(this);
     }
     public const int ResultFieldNumber = 1;
-    private global::Game.Result result_;
+    private global::Result result_;
 
-    public global::Game.Result Result {
+    public global::Result Result {
       get { return result_; }
       set {
         result_ = value;
@@ -91,14 +90,14 @@ namespace Game {
     /// Tag 42 = (5 &lt;&lt; 3) | 2, meaning field 5, length-delimited. Each ChiOne is written as
     /// its own tagged, length-prefixed entry.
     /// </summary>
-    private static readonly pb::FieldCodec<global::Game.ChiOne> _repeated_chipailist_codec
-        = pb::FieldCodec.ForMessage(42, global::Game.ChiOne.Parser);
-    private readonly pbc::RepeatedField<global::Game.ChiOne> chipailist_ = new pbc::RepeatedField<global::Game.ChiOne>();
+    private static readonly pb::FieldCodec<global::ChiOne> _repeated_chipailist_codec
+        = pb::FieldCodec.ForMessage(42, global::ChiOne.Parser);
+    private readonly pbc::RepeatedField<global::ChiOne> chipailist_ = new pbc::RepeatedField<global::ChiOne>();
 
     /// <summary>
     /// There is no setter. The list belongs to this instance and is changed in place.
     /// </summary>
-    public pbc::RepeatedField<global::Game.ChiOne> Chipailist {
+    public pbc::RepeatedField<global::ChiOne> Chipailist {
       get { return chipailist_; }
     }
 
@@ -222,7 +221,7 @@ namespace Game {
       }
       if (other.result_ != null) {
         if (result_ == null) {
-          result_ = new global::Game.Result();
+          result_ = new global::Result();
         }
         // Result is merged field by field into the existing one rather than swapped for other's
         // instance.
@@ -258,7 +257,7 @@ namespace Game {
           // the first rather than replacing it.
           case 10: {
             if (result_ == null) {
-              result_ = new global::Game.Result();
+              result_ = new global::Result();
             }
             input.ReadMessage(result_);
             break;
@@ -294,14 +293,14 @@ namespace Game {
   /// </summary>
   public sealed class TipCloseResponse : pb::IMessage<TipCloseResponse> {
     private static readonly pb::MessageParser<TipCloseResponse> _parser = new pb::MessageParser<TipCloseResponse>(() => new TipCloseResponse());
-    pb::IMessage pb::IMessage.Descriptor {
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
     }
 
     public static pb::MessageParser<TipCloseResponse> Parser { get { return _parser; } }
 
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::Game.GameMsgReflection.Descriptor.MessageTypes[18]; }
+      get { return global::GameMsgReflection.Descriptor.MessageTypes[18]; }
     }
 
     public TipCloseResponse() {
@@ -318,9 +317,9 @@ namespace Game {
       return new TipCloseResponse(this);
     }
     public const int ResultFieldNumber = 1;
-    private global::Game.Result result_;
+    private global::Result result_;
 
-    public global::Game.Result Result {
+    public global::Result Result {
       get { return result_; }
       set {
         result_ = value;
@@ -373,7 +372,7 @@ namespace Game {
       }
       if (other.result_ != null) {
         if (result_ == null) {
-          result_ = new global::Game.Result();
+          result_ = new global::Result();
         }
         Result.MergeFrom(other.Result);
       }
@@ -388,7 +387,7 @@ namespace Game {
             break;
           case 10: {
             if (result_ == null) {
-              result_ = new global::Game.Result();
+              result_ = new global::Result();
             }
             input.ReadMessage(result_);
             break;
@@ -404,14 +403,14 @@ namespace Game {
   /// </summary>
   public sealed class RoomBO : pb::IMessage<RoomBO> {
     private static readonly pb::MessageParser<RoomBO> _parser = new pb::MessageParser<RoomBO>(() => new RoomBO());
-    pb::IMessage pb::IMessage.Descriptor {
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
     }
 
     public static pb::MessageParser<RoomBO> Parser { get { return _parser; } }
 
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::Game.GameMsgReflection.Descriptor.MessageTypes[19]; }
+      get { return global::GameMsgReflection.Descriptor.MessageTypes[19]; }
     }
 
     public RoomBO() {
@@ -730,14 +729,14 @@ namespace Game {
   /// </summary>
   public sealed class PlayPaiBO : pb::IMessage<PlayPaiBO> {
     private static readonly pb::MessageParser<PlayPaiBO> _parser = new pb::MessageParser<PlayPaiBO>(() => new PlayPaiBO());
-    pb::IMessage pb::IMessage.Descriptor {
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
     }
 
     public static pb::MessageParser<PlayPaiBO> Parser { get { return _parser; } }
 
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::Game.GameMsgReflection.Descriptor.MessageTypes[20]; }
+      get { return global::GameMsgReflection.Descriptor.MessageTypes[20]; }
     }
 
     public PlayPaiBO() {
@@ -776,11 +775,11 @@ namespace Game {
     }
 
     public const int PailistFieldNumber = 3;
-    private static readonly pb::FieldCodec<global::Game.BalancePaiOne> _repeated_pailist_codec
-        = pb::FieldCodec.ForMessage(26, global::Game.BalancePaiOne.Parser);
-    private readonly pbc::RepeatedField<global::Game.BalancePaiOne> pailist_ = new pbc::RepeatedField<global::Game.BalancePaiOne>();
+    private static readonly pb::FieldCodec<global::BalancePaiOne> _repeated_pailist_codec
+        = pb::FieldCodec.ForMessage(26, global::BalancePaiOne.Parser);
+    private readonly pbc::RepeatedField<global::BalancePaiOne> pailist_ = new pbc::RepeatedField<global::BalancePaiOne>();
 
-    public pbc::RepeatedField<global::Game.BalancePaiOne> Pailist {
+    public pbc::RepeatedField<global::BalancePaiOne> Pailist {
       get { return pailist_; }
     }
 
@@ -897,6 +896,5 @@ namespace Game {
 
   }
 
-}
 
 #endregion Designer generated code
