@@ -79,6 +79,7 @@ public class ActionManager : Singleton<ActionManager> {
 		EventManager.instance.AddEventListener(Singleton<CommandManager>.Instance, BalanceAll308Command.code.ToString(), AddCommandAction);
 		EventManager.instance.AddEventListener(Singleton<CommandManager>.Instance, WhoChuPai309Command.code.ToString(), AddCommandAction);
 		EventManager.instance.AddEventListener(Singleton<CommandManager>.Instance, TipChiPengHu310Command.code.ToString(), AddCommandAction);
+		EventManager.instance.AddEventListener(Singleton<CommandManager>.Instance, WhoFanPai311Command.code.ToString(), OnAdd311CommandAction);
 		EventManager.instance.AddEventListener(Singleton<CommandManager>.Instance, TipClose312Command.code.ToString(), OnAdd312CommandAction);
 		EventManager.instance.AddEventListener(Singleton<CommandManager>.Instance, ReOnline313Command.code.ToString(), OnAdd313CommandAction);
 	}
@@ -117,6 +118,10 @@ public class ActionManager : Singleton<ActionManager> {
 	private void OnAdd302CommandAction(object[] args) {
 		AddAction(302 , args[1]);
 		AddAction(ActionData.LOCAL_ACTION_LAST_FA_PAI , args[1]);
+	}
+
+	private void OnAdd311CommandAction(object[] args) {
+		AddAction(ActionData.LOCAL_ACTION_WHO_FAN_PAI , args[1]);
 	}
 
 	public void AddCommandAction(object[] args) {

@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using com.tinylabproductions.TLPLib.Utilities;
-using NvUtil;
-using NvUtil.InfoCollectV3.Record;
 using Core.Src.Manager;
 using Google.Protobuf.Collections;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.tinylabproductions.TLPLib.Utilities;
 
 /// <summary>
 /// One column of hand cards; index sets its horizontal order in the deck.

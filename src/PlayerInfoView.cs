@@ -1,8 +1,4 @@
 using UnityEngine;
-using com.tinylabproductions.TLPLib.Utilities;
-using NvUtil;
-using Net;
-using NvUtil.InfoCollectV3.Record;
 using TinyFrameWork;
 
 /// <summary>

@@ -5,7 +5,6 @@ using UnityEngine;
 using LitJson;
 
 using TinyFrameWork;
-using Util;
 using System.IO;
 using Core.Src.Manager;
 

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using proto.room;
-using proto.action;
 using Core.Src.Manager;
 using LitJson;
 using BestHTTP;
-using proto.common;
 using TinyFrameWork;
 
 /// <summary>

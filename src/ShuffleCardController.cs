@@ -3,11 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System;
-using com.tinylabproductions.TLPLib.Statemachine;
-using com.tinylabproductions.TLPLib.Utilities;
 using Google.Protobuf.Collections;
-using NvUtil.InfoCollectV3.Record;
-using NvUtil;
+using TinyFrameWork;
 
 
 /// <summary>

@@ -1,6 +1,5 @@
 using TinyFrameWork;
 using Core.Src.Manager;
-using LBPHZMJ.Protobuf.CGamepacket;
 using UnityEngine;
 
 public class UILoginPanel : MonoBehaviour

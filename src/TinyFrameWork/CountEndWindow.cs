@@ -1,4 +1,3 @@
-using Core.Extensions;
 using Core.Src.Manager;
 using Google.Protobuf.Collections;
 using System.Collections.Generic;

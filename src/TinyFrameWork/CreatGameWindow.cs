@@ -1,4 +1,3 @@
-using Core.Extensions;
 using Core.Src.Manager;
 using System;
 using TinyFrameWork;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using TinyFrameWork;
-using Core.Src.Game.GameLogic;
 
 namespace TinyFrameWork
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using TinyFrameWork;
-using Core.Src.Game.GameLogic;
 
 using Core.Src.Manager;
 
@@ -104,7 +103,7 @@ namespace TinyFrameWork
 					cData.id = Singleton<PlayerManager>.Instance.PlayerID;
 					cData.url = Singleton<PlayerManager>.Instance.HeadImgURL;
 					cData.ip = Singleton<PlayerManager>.Instance.PlayerIP;
-					cData.nickName = TinyFrameWork.GameUtil.SubNickName(Singleton<PlayerManager>.Instance.NickName);
+					cData.nickName = GameUtil.SubNickName(Singleton<PlayerManager>.Instance.NickName);
 					data.contextData = cData;
 					UICenterMasterManager.Instance.ShowWindow(WindowID.WindowID_PPocket_PlayerInfoGroup, data);
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Core.Src.Manager;
-using NetMessage;
 using LitJson;
 
 namespace TinyFrameWork

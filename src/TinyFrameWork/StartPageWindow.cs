@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using NetMessage;
 using Core.Src.Manager;
 
 

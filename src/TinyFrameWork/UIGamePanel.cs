@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
-using TinyFrameWork.CardAlgorithm;
 using System.Collections.Generic;
 using Core.Src.Manager;
-using Core.Library;
 using Google.Protobuf.Collections;
 using TinyFrameWork;
 
@@ -1476,7 +1474,7 @@ namespace TinyFrameWork
         /// Only one picker exists at a time. A pick or a back in the picker calls showActionView,
         /// and the cancel button does the same through OnCancelSelectChi.
         /// </summary>
-        private void ShowChiSelect(RepeatedField<TinyFrameWork.ChiOne> chipailist, int pai)
+        private void ShowChiSelect(RepeatedField<global::ChiOne> chipailist, int pai)
         {
             btnCancelSelectChi.gameObject.SetActive(true);
             //delete old begin
