@@ -421,10 +421,8 @@ public class PlayerManager : Singleton< PlayerManager> {
                 UICenterMasterManager.Instance.ShowWindow(WindowID.WindowID_PPocket_CommonDailog, showData);
             }
 
-        } else {
-            // 获取跑马灯消息
-            GetSystemMSG("2");
         }
+        // 获取跑马灯消息
         GetSystemMSG("2");
     }
     /// <summary>

@@ -114,6 +114,21 @@ namespace UnityEngine
             catch (TargetInvocationException e) { Debug.Log(e.InnerException.Message, e.InnerException.ToString(), LogType.Exception); }
         }
 
+        /// <summary>OnEnable once, until OnDisable.</summary>
+        internal static void Enable(Component c)
+        {
+            if (c.enabledSent) return;
+            c.enabledSent = true;
+            Send(c, "OnEnable");
+        }
+
+        internal static void Disable(Component c)
+        {
+            if (!c.enabledSent) return;
+            c.enabledSent = false;
+            Send(c, "OnDisable");
+        }
+
         /// <summary>Sends a message to every component of an object, as NGUI's camera does.</summary>
         public static void SendMessage(GameObject go, string message, params object[] args)
         {

@@ -1,5 +1,5 @@
 // Stand-in for the PoolManager SDK (PathologicalGames): a pool spawns the layout of a name from
-// Resources/ and keeps despawned instances, inactive, for the next spawn of that name. Not the SDK's code.
+// Resources/Pool/ and keeps despawned instances, inactive, for the next spawn of that name. Not the SDK's code.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -41,7 +41,7 @@ namespace PathologicalGames
                 while (stack.Count > 0 && t == null) t = stack.Pop();
             if (t == null)
             {
-                var prefab = Resources.Load(prefabName) as GameObject;
+                var prefab = Resources.Load("Pool/" + prefabName) as GameObject;
                 if (prefab == null) throw new System.ArgumentException("no prefab " + prefabName);
                 t = Object.Instantiate(prefab).transform;
                 t.name = prefabName;

@@ -1,7 +1,8 @@
 // Stand-in for the social sign-in, share and GPS SDK glue (Example and ShareCodeController): the
 // sign-in answers with this client's identity from settings (PlayerPrefs keys LOGIN_OPENID,
-// LOGIN_NAME, LOGIN_HEAD, LOGIN_SEX) as the SDK would, sharing writes what would be shared to
-// share.txt of the data folder, and the position comes from the GPS_LAT and GPS_LNG settings.
+// LOGIN_NAME, LOGIN_HEAD, LOGIN_SEX; the head defaults to a picture of the server) as the SDK
+// would, sharing writes what would be shared to share.txt of the data folder, and the position
+// comes from the GPS_LAT and GPS_LNG settings.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,11 +14,12 @@ public class Example : MonoBehaviour
 
     public void Login(Action onDone)
     {
+        string openId = PlayerPrefs.GetString("LOGIN_OPENID", "player-" + Path.GetFileName(Application.persistentDataPath));
         var info = new Dictionary<string, string>
         {
-            { "openid", PlayerPrefs.GetString("LOGIN_OPENID", "player-" + Path.GetFileName(Application.persistentDataPath)) },
+            { "openid", openId },
             { "screen_name", PlayerPrefs.GetString("LOGIN_NAME", "Player") },
-            { "profile_image_url", PlayerPrefs.GetString("LOGIN_HEAD", "") },
+            { "profile_image_url", PlayerPrefs.GetString("LOGIN_HEAD", GameConfig.URL + "head/" + openId + ".png") },
             { "sex", PlayerPrefs.GetString("LOGIN_SEX", "1") },
             { "country", "" },
         };

@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     public class Component : Object
     {
-        internal bool awoken, started;
+        internal bool awoken, started, enabledSent;
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
 
@@ -25,7 +25,7 @@ namespace UnityEngine
         internal override void DestroyNow()
         {
             if (destroyed) return;
-            if (isLive) EngineLoop.Send(this, "OnDisable");
+            EngineLoop.Disable(this);
             if (awoken) EngineLoop.Send(this, "OnDestroy");
             destroyed = true;
             gameObject.components.Remove(this);
@@ -43,7 +43,9 @@ namespace UnityEngine
                 if (isEnabled == value) return;
                 isEnabled = value;
                 if (gameObject != null && gameObject.activeInHierarchy && awoken && !destroyed)
-                    EngineLoop.Send(this, value ? "OnEnable" : "OnDisable");
+                {
+                    if (value) EngineLoop.Enable(this); else EngineLoop.Disable(this);
+                }
             }
         }
     }
@@ -110,9 +112,9 @@ namespace UnityEngine
                 if (on)
                 {
                     if (!c.awoken) { c.awoken = true; EngineLoop.Send(c, "Awake"); }
-                    if (!c.destroyed && go.activeInHierarchy && (!(c is Behaviour b) || b.enabled)) EngineLoop.Send(c, "OnEnable");
+                    if (!c.destroyed && go.activeInHierarchy && (!(c is Behaviour b) || b.enabled)) EngineLoop.Enable(c);
                 }
-                else if (!(c is Behaviour b) || b.enabled) EngineLoop.Send(c, "OnDisable");
+                else EngineLoop.Disable(c);
                 if (go.activeInHierarchy != on) return;
             }
             foreach (var child in go.transform.children.ToArray())
@@ -132,7 +134,7 @@ namespace UnityEngine
             {
                 c.awoken = true;
                 EngineLoop.Send(c, "Awake");
-                if (!c.destroyed && activeInHierarchy && (!(c is Behaviour b) || b.enabled)) EngineLoop.Send(c, "OnEnable");
+                if (!c.destroyed && activeInHierarchy && (!(c is Behaviour b) || b.enabled)) EngineLoop.Enable(c);
             }
             return c;
         }
@@ -172,11 +174,10 @@ namespace UnityEngine
         internal override void DestroyNow()
         {
             if (destroyed) return;
-            bool wasActive = activeInHierarchy;
             foreach (var child in transform.children.ToArray()) child.gameObject.DestroyNow();
             foreach (var c in components.ToArray())
             {
-                if (wasActive && (!(c is Behaviour b) || b.enabled)) EngineLoop.Send(c, "OnDisable");
+                EngineLoop.Disable(c);
                 if (c.awoken) EngineLoop.Send(c, "OnDestroy");
                 c.destroyed = true;
             }
