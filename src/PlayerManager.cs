@@ -195,7 +195,7 @@ public class PlayerManager : Singleton< PlayerManager> {
             // 错误显示
             if(GameUtil.IsShowLog)GameUtil.LogError("--------1111--------------");
             GameUtil.ShowTips(playerData["msg"].ToString());
-            EventManager.instance.DispatchEvent (PlayerManager.Instance, INVITE_CODE_BACK,true);
+            EventManager.instance.DispatchEvent (PlayerManager.Instance, INVITE_CODE_BACK,false);
         }
     }
 

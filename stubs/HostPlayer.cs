@@ -46,20 +46,23 @@ public static class HostPlayer
         while (true)
         {
             EngineLoop.Frame();
+            if (resumeAt > 0 && Time.now >= resumeAt)
+            {
+                resumeAt = 0;
+                Console.WriteLine("done wait");
+            }
             string command;
-            while (Time.now >= resumeAt && lines.TryTake(out command))
+            while (resumeAt == 0 && lines.TryTake(out command))
             {
                 if (command.Trim() == "quit") return 0;
                 try
                 {
                     float wait = Run(command.Trim());
-                    resumeAt = Time.now + wait;
-                    if (wait > 0) break;
-                    Console.WriteLine("done " + command);
+                    if (wait > 0) resumeAt = Time.now + wait;
+                    else Console.WriteLine("done " + command);
                 }
                 catch (Exception e) { Console.WriteLine("error " + command + ": " + e.Message); }
             }
-            if (resumeAt > 0 && Time.now >= resumeAt) { resumeAt = 0; Console.WriteLine("done wait"); }
             Console.Out.Flush();
             Thread.Sleep(15);
         }
