@@ -5,7 +5,7 @@
 // seats of a new room), --update MESSAGE (check_update offers an update). Typed lines:
 //   news TYPE SECONDS TEXT   hold a system message (type 1) or a marquee line (type 2)
 //   update [MESSAGE]         check_update offers an update with this message (none: no update)
-//   bots                     stand-in players fill the empty seats of every room
+//   bots on|off              stand-in players fill the empty seats of every room (or no more)
 //   hu                       offer hu on the card on the table to the players who may claim
 //   quit
 using System;
@@ -64,7 +64,11 @@ namespace GameServer
                 {
                     if (parts.Length == 4 && parts[0] == "news") news.Add((parts[1], int.Parse(parts[2]), parts[3]));
                     else if (parts.Length > 0 && parts[0] == "update") update = parts.Length > 1 ? line.Trim().Substring(7) : null;
-                    else if (parts.Length == 1 && parts[0] == "bots") { Bots = true; foreach (var room in Room.All.Values.ToList()) room.FillWithBots(); }
+                    else if (parts.Length == 2 && parts[0] == "bots")
+                    {
+                        Bots = parts[1] == "on";
+                        if (Bots) foreach (var room in Room.All.Values.ToList()) room.FillWithBots();
+                    }
                     else if (parts.Length == 1 && parts[0] == "hu") foreach (var room in Room.All.Values.ToList()) room.OfferHu();
                     else { Console.WriteLine("unknown: " + line); continue; }
                 }

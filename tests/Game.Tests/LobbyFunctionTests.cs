@@ -1,0 +1,146 @@
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+/// <summary>The lobby's functions, as a user runs them from the lobby of a signed-in client.</summary>
+public class LobbyFunctionTests
+{
+    [Fact]
+    public void RulesShowTheRulesText()
+    {
+        using (var client = LobbyTests.SignedIn("Hana"))
+        {
+            client.Type("click MainBGContent.psd/btnRule");
+            Assert.Contains("txtRuleContent \"游戏规则", client.ShowWhen("txtRuleContent", "Rule.psd"));
+            client.Type("click Rule.psd/content/btnBack");
+            client.ShowWhen(shown => !shown.Contains("Rule.psd"));
+        }
+    }
+
+    [Fact]
+    public void MessagesShowTheLastSystemMessageAndTheMarqueeRunsItsLines()
+    {
+        App.Server.Type("news 1 5 Old news");
+        App.Server.Type("news 1 5 Tables open at nine");
+        App.Server.Type("news 2 3 Marquee " + Path.GetRandomFileName());
+        using (var client = LobbyTests.SignedIn("Ivan"))
+        {
+            Assert.Contains("txtContent \"Marquee", client.ShowWhen("Marquee", "PaoMa.psd"));
+            client.Type("click MainBGContent.psd/btnMessage");
+            Assert.Contains("txtContent \"\\nTables open at nine\"", client.ShowWhen("nine", "Message.psd"));
+        }
+    }
+
+    [Fact]
+    public void ScoreHistoryListsTheMatchesPlayed()
+    {
+        App.Server.Type("bots on");
+        try
+        {
+            using (var client = LobbyTests.SignedIn("Jack"))
+            {
+                RoomTests.QuickPlay(client);
+                client.Type("click btn_exit");
+                client.ShowWhen("btnOk", "DismissDailog.psd");
+                client.Type("click DismissDailog.psd/content/btnOk");
+                client.ShowWhen("btnScore", "MainBGContent.psd");
+                client.Type("click MainBGContent.psd/btnScore");
+                var rows = client.ShowWhen("scoreItemGroup", "ScoreHistory.psd");
+                Assert.Contains("txtName1 \"Jack\"", rows);
+                Assert.Contains("txtName2 \"Bot", rows);
+                Assert.Matches("txtTime \"对战时间：\\d{4}-", rows);
+            }
+        }
+        finally { App.Server.Type("bots off"); }
+    }
+
+    static void TypeCode(App client, string code)
+    {
+        foreach (char digit in code) client.Type("click InvitCodeDailog.psd/content/numberGroup/btnNumber" + digit);
+        client.Type("click InvitCodeDailog.psd/content/btnConfirm");
+    }
+
+    [Fact]
+    public void AnInviteCodeTheServerRefusesShowsItsMessageAndOneItAcceptsHidesTheButton()
+    {
+        string friendId;
+        using (var friend = LobbyTests.SignedIn("Kim"))
+            friendId = Regex.Match(friend.Type("show txtID"), "ID: (\\d+)").Groups[1].Value.PadLeft(6, '0');
+        using (var client = LobbyTests.SignedIn("Lou"))
+        {
+            client.Type("click MainEnter.psd/btnInvitCode");
+            client.ShowWhen("btnConfirm", "InvitCodeDailog.psd");
+            TypeCode(client, "999999");
+            Assert.Contains("邀请码无效", client.ShowWhen("txtContent", "CommonDailog.psd"));
+            client.Type("click CommonDailog.psd/content/btnConfirm");
+            client.ShowWhen(shown => !shown.Contains("CommonDailog.psd"));
+            Assert.Contains("btnInvitCode", client.Type("show MainEnter.psd"));
+
+            TypeCode(client, friendId);
+            Assert.Contains("邀请码输入成功", client.ShowWhen("txtContent", "CommonDailog.psd"));
+            var lobby = client.ShowWhen("1100", "MainEnter.psd");
+            Assert.DoesNotContain("btnInvitCode", lobby);
+            Assert.DoesNotContain("InvitCodeDailog.psd", client.Type("show"));
+        }
+    }
+
+    [Fact]
+    public void SharingFromTheLobbyWritesWhatItShares()
+    {
+        using (var client = LobbyTests.SignedIn("Mia"))
+        {
+            client.Type("click MainBGContent.psd/btnInvit");
+            client.ShowWhen("btnWechat", "InvitShareDailog.psd");
+            client.Type("click InvitShareDailog.psd/content/btnWechat");
+            client.Type("click InvitShareDailog.psd/content/btnPyq");
+            client.Type("click InvitShareDailog.psd/content/btnConfirm");
+            client.ShowWhen(shown => !shown.Contains("InvitShareDailog.psd"));
+            var shared = File.ReadAllLines(Path.Combine(client.DataFolder, "share.txt"));
+            Assert.Equal(2, shared.Length);
+            Assert.StartsWith("picture\tMia invites you", shared[0]);
+            Assert.StartsWith("screen\tMia invites you", shared[1]);
+        }
+    }
+
+    [Fact]
+    public void PlayerInfoShowsNameIdAndIp()
+    {
+        using (var client = LobbyTests.SignedIn("Ned"))
+        {
+            client.Type("click HeadGroup/btnIconFrame");
+            var info = client.ShowWhen("texture=", "PlayerInfoGroup.psd");
+            Assert.Matches("txtContent \"名称:Ned\\\\nID:\\d+\\\\nIP:127.0.0.1\"", info);
+            client.Type("click PlayerInfoGroup.psd/btnClose");
+            client.ShowWhen(shown => !shown.Contains("PlayerInfoGroup.psd"));
+        }
+    }
+
+    [Fact]
+    public void SettingsAreKeptAndShownAgain()
+    {
+        string folder;
+        using (var client = LobbyTests.SignedIn("Ola"))
+        {
+            folder = client.DataFolder;
+            client.Type("click MainBGContent.psd/btnSetting");
+            var settings = client.ShowWhen("togMusic", "GameSetting.psd");
+            Assert.Contains("togMusic [x]", settings);
+            client.Type("click GameSetting.psd/content/togMusic");
+            client.Type("click GameSetting.psd/content/checkGroup/togColorR");
+            client.Type("click GameSetting.psd/content/checkGroup/togTypeH");
+            client.Type("click GameSetting.psd/content/btnClose");
+        }
+        using (var again = App.Client(folder))
+        {
+            again.ShowWhen("btnSetting", "MainBGContent.psd");
+            again.Type("click MainBGContent.psd/btnSetting");
+            var settings = again.ShowWhen("togMusic", "GameSetting.psd");
+            Assert.Contains("togMusic [ ]", settings);
+            Assert.Contains("togSound [x]", settings);
+            Assert.Contains("togColorR [x]", settings);
+            Assert.Contains("togColorB [ ]", settings);
+            Assert.Contains("togTypeH [x]", settings);
+            Assert.Contains("togTypeP [ ]", settings);
+        }
+    }
+}

@@ -1,0 +1,153 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+/// <summary>Rooms: create, quick play, join by number, the table fills, leave and the dismiss vote,
+/// and the developer sign-in, as users run them.</summary>
+public class RoomTests
+{
+    /// <summary>Quick play, once the lobby has been up for the five seconds the button waits.</summary>
+    internal static string QuickPlay(App client)
+    {
+        for (int i = 0; i < 40; i++)
+        {
+            client.Type("click MainEnter.psd/content/GameGroup/btnQuickPlay");
+            client.Type("wait 0.3");
+            if (client.Type("show").Contains("Game.psd")) break;
+        }
+        return client.ShowWhen("txtRoomId", "Game.psd");
+    }
+
+    internal static string CreateRoom(App client)
+    {
+        client.Type("click MainEnter.psd/content/GameGroup/btnCreatGame");
+        client.ShowWhen("btnCreateGame", "CreatGame.psd");
+        client.Type("click CreatGame.psd/content/text/togRound16");
+        client.Type("click CreatGame.psd/content/text/togTypeW");
+        client.Type("click CreatGame.psd/content/text/togTypeHuFou");
+        client.Type("click CreatGame.psd/content/btnCreateGame");
+        var table = client.ShowWhen("txtRoomId", "Game.psd");
+        return Regex.Match(table, "txtRoomId \"游戏号:(\\d{6})\"").Groups[1].Value;
+    }
+
+    internal static void JoinRoom(App client, string roomId)
+    {
+        client.Type("click MainEnter.psd/content/GameGroup/btnJoinGame");
+        client.ShowWhen("btnNumber0", "JoinGame.psd");
+        foreach (char digit in roomId) client.Type("click JoinGame.psd/content/numberGroup/btnNumber" + digit);
+    }
+
+    [Fact]
+    public void ACreatedRoomShowsItsNumberRulesRoundAndMySeat()
+    {
+        using (var client = LobbyTests.SignedIn("Pia"))
+        {
+            CreateRoom(client);
+            var table = client.ShowWhen("txtName \"Pia\"", "Game.psd");
+            Assert.Matches("txtRound \"局数[:：]1/16\"", table);
+            Assert.Contains("txtType \"不强制胡牌\"", table);
+            Assert.Contains("txtOverType \"无垛自摸\"", table);
+            Assert.Contains("btnInvit button", table);
+        }
+    }
+
+    [Fact]
+    public void QuickPlayFilledByStandInPlayersDeals()
+    {
+        App.Server.Type("bots on");
+        try
+        {
+            using (var client = LobbyTests.SignedIn("Quin"))
+            {
+                var table = QuickPlay(client);
+                Assert.Contains("txtRound \"局数：", table);
+                table = client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count >= 20, "Game.psd");
+                Assert.Contains("txtName \"Bot", table);
+            }
+        }
+        finally { App.Server.Type("bots off"); }
+    }
+
+    [Fact]
+    public void ARoomNumberTheServerDoesNotKnowShowsItsMessage()
+    {
+        using (var client = LobbyTests.SignedIn("Rex"))
+        {
+            JoinRoom(client, "000001");
+            Assert.Contains("房间不存在", client.ShowWhen("txtContent", "CommonDailog.psd"));
+        }
+    }
+
+    [Fact]
+    public void PlayersJoinByNumberTheTableFillsAndTheVoteDismissesIt()
+    {
+        using (var creator = LobbyTests.SignedIn("Sam"))
+        using (var second = LobbyTests.SignedIn("Tia"))
+        using (var third = LobbyTests.SignedIn("Uma"))
+        {
+            string roomId = CreateRoom(creator);
+            JoinRoom(second, roomId);
+            second.ShowWhen("txtName \"Tia\"", "Game.psd");
+            Assert.Contains("txtName \"Sam\"", second.Type("show Game.psd"));
+            creator.ShowWhen("txtName \"Tia\"", "Game.psd");
+
+            JoinRoom(third, roomId);
+            foreach (var player in new[] { creator, second, third })
+                player.ShowWhen(shown => shown.Contains("Uma") && Regex.Matches(shown, "HandCard").Count >= 20, "Game.psd");
+            Assert.DoesNotContain("btnInvit", creator.Type("show Game.psd"));
+
+            second.Type("click btnPlayer1Info");
+            Assert.Contains("名称:Uma", second.ShowWhen("txtContent", "PlayerInfoGroup.psd"));
+            second.Type("click PlayerInfoGroup.psd/btnClose");
+
+            creator.Type("click btn_exit");
+            creator.ShowWhen("btnOk", "DismissDailog.psd");
+            creator.Type("click DismissDailog.psd/content/btnOk");
+            second.ShowWhen("btnUnagree", "DismissDailog.psd");
+            second.Type("click DismissDailog.psd/content/objAgree/btnUnagree");
+            foreach (var player in new[] { creator, second, third })
+                player.ShowWhen(shown => !shown.Contains("DismissDailog.psd"));
+            Assert.Contains("Game.psd", creator.Type("show"));
+
+            creator.Type("click btn_exit");
+            creator.ShowWhen("btnOk", "DismissDailog.psd");
+            creator.Type("click DismissDailog.psd/content/btnOk");
+            second.ShowWhen("btnAgree", "DismissDailog.psd");
+            second.Type("click DismissDailog.psd/content/objAgree/btnAgree");
+            third.ShowWhen("btnAgree", "DismissDailog.psd");
+            third.Type("click DismissDailog.psd/content/objAgree/btnAgree");
+            foreach (var player in new[] { creator, second, third })
+                player.ShowWhen("btnCreatGame", "MainEnter.psd");
+        }
+    }
+
+    [Fact]
+    public void APlayerLeavesARoomBeforeItStarts()
+    {
+        using (var creator = LobbyTests.SignedIn("Vic"))
+        using (var guest = LobbyTests.SignedIn("Wes"))
+        {
+            string roomId = CreateRoom(creator);
+            JoinRoom(guest, roomId);
+            creator.ShowWhen("txtName \"Wes\"", "Game.psd");
+            guest.Type("click btn_exit");
+            guest.ShowWhen("btnOk", "DismissDailog.psd");
+            guest.Type("click DismissDailog.psd/content/btnOk");
+            guest.ShowWhen("btnCreatGame", "MainEnter.psd");
+            creator.ShowWhen(shown => !shown.Contains("Wes"), "Game.psd");
+        }
+    }
+
+    [Fact]
+    public void TheDeveloperSignInOpensTheLobbyForAPlayerId()
+    {
+        using (var client = App.Client())
+        {
+            client.ShowWhen("inputPlayerId", "UILoginPanel");
+            client.Type("type UILoginPanel/inputPlayerId 4242");
+            client.Type("type UILoginPanel/inputServerIP 127.0.0.1");
+            client.Type("click UILoginPanel/btnLogin");
+            Assert.Contains("txtID \"ID: 4242\"", client.ShowWhen("txtID", "MainEnter.psd"));
+            Assert.DoesNotContain("StartPage.psd", client.Type("show"));
+        }
+    }
+}
