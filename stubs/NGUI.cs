@@ -322,27 +322,3 @@ public class TweenAlpha : UITweener
         if (w != null) w.alpha = from + (to - from) * t;
     }
 }
-
-/// <summary>NGUI's drag-and-drop example item: pressed, dragged by a distance and released, it is
-/// dropped on what lies under it.</summary>
-public class ExampleDragDropItem : MonoBehaviour
-{
-    Transform startParent;
-    Vector3 startPosition;
-
-    void OnPress(bool pressed)
-    {
-        if (pressed) { startParent = transform.parent; startPosition = transform.localPosition; }
-    }
-
-    void OnDrag(Vector2 delta)
-    {
-        transform.localPosition = transform.localPosition + new Vector3(delta.x, delta.y, 0);
-    }
-
-    void OnDragDropRelease(GameObject surface)
-    {
-        transform.parent = startParent;
-        transform.localPosition = startPosition;
-    }
-}

@@ -31,7 +31,7 @@ namespace GameServer
         readonly Dictionary<int, TipChiPengHuResponse> offers = new Dictionary<int, TipChiPengHuResponse>();
         List<int> wall = new List<int>();
         int round, dealer, turn, tableCard, tableOwner = -1, vote = -1;
-        bool playing, tableFlipped, waitingFlip;
+        bool playing, tableFlipped, waitingFlip, huOnNextCard;
         public bool Over;
 
         public Room(User owner, List<int> rules)
@@ -245,6 +245,7 @@ namespace GameServer
                 if (offer.Chipailist.Count > 0) offer.Chipai = card;
                 if (offer.Pengpai > 0 || offer.Chipai > 0) offers[i] = offer;
             }
+            if (huOnNextCard) AddHu();
             foreach (var o in offers) To(o.Key, 310, o.Value);
             if (offers.Count == 0) Later(NobodyTakes);
         }
@@ -267,17 +268,43 @@ namespace GameServer
             }
         }
 
-        /// <summary>The typed command: a hu offer on the card on the table to everyone who may claim.</summary>
+        /// <summary>The typed command: a hu offer on the card on the table to everyone who may claim
+        /// it, or on the next card put on the table while no one can.</summary>
         public void OfferHu()
         {
-            if (!playing || tableOwner < 0) return;
+            if (!playing) return;
+            huOnNextCard = true;
+            if (tableOwner < 0) return;
+            foreach (int seat in AddHu()) To(seat, 310, offers[seat]);
+        }
+
+        List<int> AddHu()
+        {
+            var offered = new List<int>();
             for (int i = 0; i < 3; i++)
             {
                 if (Seats[i].Bot || (i == tableOwner && !tableFlipped)) continue;
                 TipChiPengHuResponse offer;
                 if (!offers.TryGetValue(i, out offer)) offers[i] = offer = new TipChiPengHuResponse { Result = Ok(), Playid = Seats[tableOwner].Id };
                 offer.Hupai = tableCard;
-                To(i, 310, offer);
+                offered.Add(i);
+            }
+            if (offered.Count > 0) huOnNextCard = false;
+            return offered;
+        }
+
+        /// <summary>The typed command: the next card flipped from the wall is this one, taken from the
+        /// wall or else from a stand-in player's hand, which gets the wall's next card for it.</summary>
+        public void FlipNext(int card)
+        {
+            if (wall.Count == 0) return;
+            if (wall.Remove(card)) { wall.Insert(0, card); return; }
+            for (int i = 0; i < 3; i++)
+            {
+                if (!Seats[i].Bot || !hands[i].Remove(card)) continue;
+                hands[i].Add(wall[0]);
+                wall[0] = card;
+                return;
             }
         }
 

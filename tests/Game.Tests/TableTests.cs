@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+/// <summary>Table play against stand-in players: deal, turns, playing and flipping cards, claims,
+/// round and match results and the next round, as a user plays them.</summary>
+public class TableTests : IDisposable
+{
+    readonly App client;
+
+    public TableTests()
+    {
+        App.Server.Type("bots on");
+        client = LobbyTests.SignedIn("Tab");
+    }
+
+    public void Dispose()
+    {
+        client.Dispose();
+        App.Server.Type("bots off");
+    }
+
+    static int CardId(string sprite)
+    {
+        var m = Regex.Match(sprite, "(s|b)_(?:s_|fp_)?card(\\d+)");
+        return (m.Groups[1].Value == "b" ? 100 : 0) + int.Parse(m.Groups[2].Value);
+    }
+
+    /// <summary>The hand as the columns show it: (column, card id) for each card.</summary>
+    List<(int column, int card)> Hand()
+    {
+        var hand = new List<(int, int)>();
+        int column = -1;
+        foreach (var line in client.Type("show Deck").Split('\n'))
+        {
+            var c = Regex.Match(line, "column(\\d+)");
+            if (c.Success) column = int.Parse(c.Groups[1].Value);
+            var s = Regex.Match(line, "HandCard sprite=(\\S+)");
+            if (s.Success) hand.Add((column, CardId(s.Groups[1].Value)));
+        }
+        return hand;
+    }
+
+    /// <summary>Deals a quick game (the creator deals) and waits for the local player's turn.</summary>
+    List<(int column, int card)> DealtAndMyTurn()
+    {
+        RoomTests.QuickPlay(client);
+        client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count == 21, "Deck");
+        client.ShowWhen("dragTipGroup", "Game.psd");
+        return Hand();
+    }
+
+    /// <summary>Plays the first card of a column whose first card isn't the one kept.</summary>
+    int PlayAnyBut(List<(int column, int card)> hand, int kept)
+    {
+        var first = hand.GroupBy(h => h.column).Select(g => g.First()).First(h => h.card != kept);
+        client.Type("drag column" + first.column + "/cards/HandCard 0 400");
+        return first.card;
+    }
+
+    static string DeskSprite(int card) { return (card > 100 ? "b" : "s") + "_s_card" + card % 100; }
+
+    /// <summary>The card on the table, once a claim is offered on it.</summary>
+    int OfferedCard(string button)
+    {
+        client.ShowWhen(button + " button", "actionGroup");
+        return CardId(Regex.Match(client.Type("show timeGroup"), "GetCard\\s+card sprite=(\\S+)").Groups[1].Value);
+    }
+
+    [Fact]
+    public void ThePlayedCardGoesToItsPileAndTheNextPlayerFlips()
+    {
+        var hand = DealtAndMyTurn();
+        Assert.Equal(21, hand.Count);
+        int played = PlayAnyBut(hand, 0);
+        var table = client.ShowWhen("txtDeckCount \"18\"", "Game.psd");
+        Assert.Contains("GetCard", table);
+        Assert.Contains(DeskSprite(played), client.ShowWhen("TrashCard", "MyTrashGrid"));
+        Assert.Equal(20, Hand().Count);
+        Assert.DoesNotContain("dragTipGroup", client.Type("show Game.psd"));
+    }
+
+    [Fact]
+    public void PengMeldsTheClaimedCardOntoMyDesk()
+    {
+        var hand = DealtAndMyTurn();
+        int pengCard = hand.GroupBy(h => h.card).First(g => g.Count() == 2).Key;
+        App.Server.Type("flip " + pengCard);
+        PlayAnyBut(hand, pengCard);
+        int card = OfferedCard("opt_peng_n");
+        client.Type("click opt_peng_n");
+        var desk = client.ShowWhen(shown => Regex.Matches(shown, "DeskCard").Count == 3, "MyDeskGrid");
+        Assert.Equal(3, Regex.Matches(desk, "sprite=" + DeskSprite(card)).Count);
+        client.ShowWhen("dragTipGroup", "Game.psd");
+        Assert.Equal(18, Hand().Count);
+    }
+
+    [Fact]
+    public void ChiOpensThePickerAndMeldsTheChosenSet()
+    {
+        var hand = DealtAndMyTurn();
+        var ids = hand.Select(h => h.card).ToList();
+        int chiCard = Enumerable.Range(1, 10).Concat(Enumerable.Range(101, 10))
+            .First(c => c % 100 <= 8 && ids.Contains(c + 1) && ids.Contains(c + 2) && !ids.Contains(c));
+        App.Server.Type("flip " + chiCard);
+        PlayAnyBut(hand, 0);
+        int card = OfferedCard("opt_chi_n");
+        client.Type("click opt_chi_n");
+        client.ShowWhen("ChiSelectGroupGrid", "ChiSelectGroup");
+        client.Type("click ChiSelectGroup/ChiSelectPanel/table/ChiSelectGroupGrid");
+        var desk = client.ShowWhen(shown => Regex.Matches(shown, "DeskCard").Count == 3, "MyDeskGrid");
+        Assert.Contains(DeskSprite(card), desk);
+        Assert.DoesNotContain("ChiSelectPanel", client.Type("show Game.psd"));
+    }
+
+    [Fact]
+    public void PassingLeavesTheFlippedCardToItsPile()
+    {
+        var hand = DealtAndMyTurn();
+        int pengCard = hand.GroupBy(h => h.card).First(g => g.Count() == 2).Key;
+        App.Server.Type("flip " + pengCard);
+        PlayAnyBut(hand, pengCard);
+        int card = OfferedCard("opt_guo");
+        client.Type("click opt_guo");
+        Assert.Contains(DeskSprite(card), client.ShowWhen("TrashCard", "NextTrashGrid"));
+        Assert.DoesNotContain("actionGroup", client.Type("show Game.psd"));
+        Assert.Empty(Regex.Matches(client.Type("show MyDeskGrid"), "DeskCard"));
+    }
+
+    [Fact]
+    public void HuEndsTheRoundAndTheLastRoundEndsTheMatch()
+    {
+        var hand = DealtAndMyTurn();
+        App.Server.Type("hu");
+        PlayAnyBut(hand, 0);
+        client.ShowWhen("opt_hu_n button", "actionGroup");
+        client.Type("click opt_hu_n");
+        client.ShowWhen("btnShowResult button", "Game.psd");
+        client.Type("click btnShowResult");
+        var result = client.ShowWhen("inputTotalPoint", "MatchResult.psd");
+        Assert.Contains("objWin", result);
+        Assert.Contains("inputTotalPoint \"10\"", result);
+        client.Type("click MatchResult.psd/content/btnBack");
+        var totals = client.ShowWhen("GameResultlPlayerInfo", "GameResult.psd");
+        Assert.Equal(3, Regex.Matches(totals, "GameResultlPlayerInfo").Count);
+        Assert.Contains("txtNickName \"Tab\"", totals);
+        Assert.Equal(2, Regex.Matches(totals, "inputTotalScore \"-5\"").Count);
+        client.Type("click GameResult.psd/content/btnBack");
+        client.ShowWhen("btnCreatGame", "MainEnter.psd");
+    }
+
+    [Fact]
+    public void ReadyingAfterARoundDealsTheNextOne()
+    {
+        RoomTests.CreateRoom(client);
+        client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count == 21, "Deck");
+        client.ShowWhen("dragTipGroup", "Game.psd");
+        App.Server.Type("hu");
+        PlayAnyBut(Hand(), 0);
+        client.ShowWhen("opt_hu_n button", "actionGroup");
+        client.Type("click opt_hu_n");
+        client.ShowWhen("btnShowResult button", "Game.psd");
+        client.Type("click btnShowResult");
+        client.ShowWhen("btnReplay", "MatchResult.psd");
+        client.Type("click MatchResult.psd/content/btnReplay");
+        var table = client.ShowWhen("txtRound \"局数：2/16\"", "Game.psd");
+        Assert.DoesNotContain("MatchResult", client.Type("show"));
+        client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count >= 20, "Deck");
+        Assert.Empty(Regex.Matches(client.Type("show MyTrashGrid"), "TrashCard"));
+    }
+}
