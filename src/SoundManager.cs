@@ -88,7 +88,7 @@ public class SoundManager : Singleton<SoundManager>
 
     public void PlayMusicBG()
     {
-        if (PlayerPrefs.GetInt("IsMusicEffectEnable", 1) == 1 && bgAudioSource != null)
+        if (PlayerPrefs.GetInt("IsMusicBGEnable", 1) == 1 && bgAudioSource != null)
         {
             bgAudioSource.volume = 0.05f;
             bgAudioSource.Play();
@@ -97,7 +97,7 @@ public class SoundManager : Singleton<SoundManager>
 
     public void StopMusicBG()
     {
-        if (PlayerPrefs.GetInt("IsMusicEffectEnable", 1) == 1 && bgAudioSource != null)
+        if (PlayerPrefs.GetInt("IsMusicBGEnable", 1) == 1 && bgAudioSource != null)
         {
             bgAudioSource.Pause();
         }

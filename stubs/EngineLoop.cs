@@ -142,7 +142,8 @@ namespace UnityEngine
     /// name, then the type names of its components, `!inactive` for an inactive object, and
     /// `Type.member=value` for values set in the inspector. A value is a number, a word, a quoted
     /// string, `x,y,z` for a vector, or `@path` (`@path:Type`) for an object of the same layout by its
-    /// path below the top object (`@.` is the top object); `@a;@b` is a list.
+    /// path below the top object (`@.` is the top object); `@a;@b` is a list; `@path:Type.Method` is
+    /// an EventDelegate calling that method.
     /// </summary>
     internal static class Layout
     {
@@ -235,6 +236,11 @@ namespace UnityEngine
                 var arr = Array.CreateInstance(element, items.Length);
                 for (int i = 0; i < items.Length; i++) arr.SetValue(items[i], i);
                 return type.IsArray ? arr : Activator.CreateInstance(type, arr);
+            }
+            if (type == typeof(EventDelegate))
+            {
+                int dot = value.LastIndexOf('.');
+                return new EventDelegate((MonoBehaviour)Convert(top, value.Substring(0, dot), typeof(MonoBehaviour)), value.Substring(dot + 1));
             }
             string path = value.TrimStart('@');
             string compName = null;

@@ -10,7 +10,12 @@ public class EventDelegate
 {
     public delegate void Callback();
     readonly Callback callback;
+    /// <summary>Set in the inspector: a method of a component, called by name.</summary>
+    internal readonly MonoBehaviour target;
+    internal readonly string methodName;
+
     EventDelegate(Callback callback) { this.callback = callback; }
+    internal EventDelegate(MonoBehaviour target, string methodName) { this.target = target; this.methodName = methodName; }
 
     public static EventDelegate Add(List<EventDelegate> list, Callback callback)
     {
@@ -21,7 +26,11 @@ public class EventDelegate
 
     internal static void Execute(List<EventDelegate> list)
     {
-        foreach (var d in list.ToArray()) d.callback();
+        foreach (var d in list.ToArray())
+        {
+            if (d.callback != null) d.callback();
+            else if (d.target != null) EngineLoop.Send(d.target, d.methodName);
+        }
     }
 }
 
@@ -82,6 +91,7 @@ public class PsdLayerSpriteFont : MonoBehaviour
 
 public class UIButton : MonoBehaviour
 {
+    public List<EventDelegate> onClick = new List<EventDelegate>();
     [SerializeField] bool buttonEnabled = true;
     [SerializeField] string normal = "";
     /// <summary>A disabled button takes no clicks.</summary>
@@ -91,6 +101,8 @@ public class UIButton : MonoBehaviour
         get { return normal; }
         set { normal = value; var sp = GetComponent<UISprite>(); if (sp != null) sp.spriteName = value; }
     }
+
+    void OnClick() { if (isEnabled) EventDelegate.Execute(onClick); }
 }
 
 public class UIInput : MonoBehaviour

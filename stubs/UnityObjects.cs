@@ -244,13 +244,14 @@ namespace UnityEngine
         {
             if (t.IsArray) return Storable(t.GetElementType());
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Storable(t.GetGenericArguments()[0]);
-            return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || t == typeof(EventDelegate)
                 || t == typeof(Vector2) || t == typeof(Vector3) || t == typeof(Quaternion) || t == typeof(Color);
         }
 
         internal static void Copy(Component from, Component to, Dictionary<Object, Object> map)
         {
-            Func<object, object> remap = v => v is Object o && map.TryGetValue(o, out var n) ? n : v;
+            Func<object, object> remap = v => v is Object o && map.TryGetValue(o, out var n) ? n
+                : v is EventDelegate d && d.target != null ? new EventDelegate(map.TryGetValue(d.target, out var t) ? (MonoBehaviour)t : d.target, d.methodName) : v;
             foreach (var f in Fields(from.GetType()))
             {
                 object v = f.GetValue(from);

@@ -467,7 +467,7 @@ namespace GameServer
             var resp = new ReOnlineResponse
             {
                 Result = Ok(),
-                Room = new RoomBO { Roomid = Id, Leftpai = wall.Count, Roomnum = round, Actplayer = Seats[turn].Id, Creater = creator.Id, Talkroomid = TalkId, Lastpai = tableOwner >= 0 ? tableCard : 0, Arrowplayer = Seats[turn].Id },
+                Room = new RoomBO { Roomid = Id, Leftpai = wall.Count, Roomnum = round, Actplayer = Seats[turn].Id, Creater = creator.Id, Talkroomid = TalkId, Lastpai = 0, Arrowplayer = Seats[turn].Id },
             };
             resp.Room.Rules.Add(Rules);
             TipChiPengHuResponse offer;

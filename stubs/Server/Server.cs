@@ -8,6 +8,7 @@
 //   bots on|off              stand-in players fill the empty seats of every room (or no more)
 //   hu                       offer hu on the card on the table to the players who may claim
 //   flip CARD                the next card flipped from the wall is this one (1-10, 101-110)
+//   drop                     close every player's game socket
 //   quit
 using System;
 using System.Collections.Generic;
@@ -71,6 +72,7 @@ namespace GameServer
                         if (Bots) foreach (var room in Room.All.Values.ToList()) room.FillWithBots();
                     }
                     else if (parts.Length == 1 && parts[0] == "hu") foreach (var room in Room.All.Values.ToList()) room.OfferHu();
+                    else if (parts.Length == 1 && parts[0] == "drop") foreach (var user in byId.Values.Where(u => u.Session != null)) user.Session.Close();
                     else if (parts.Length == 2 && parts[0] == "flip") foreach (var room in Room.All.Values.ToList()) room.FlipNext(int.Parse(parts[1]));
                     else { Console.WriteLine("unknown: " + line); continue; }
                 }

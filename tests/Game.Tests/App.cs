@@ -27,7 +27,13 @@ sealed class App : IDisposable
         };
         process = Process.Start(info);
         process.OutputDataReceived += (s, e) => { if (e.Data != null) lines.Add(e.Data); };
-        process.ErrorDataReceived += (s, e) => { if (e.Data != null) Console.Error.WriteLine(e.Data); };
+        // What a program logs goes to errors.log of its data folder (the server's to the console).
+        process.ErrorDataReceived += (s, e) =>
+        {
+            if (e.Data == null) return;
+            if (dataFolder == null) Console.Error.WriteLine(e.Data);
+            else lock (lines) File.AppendAllText(Path.Combine(dataFolder, "errors.log"), e.Data + "\n");
+        };
         process.BeginOutputReadLine();
         process.BeginErrorReadLine();
     }
