@@ -1,15 +1,16 @@
+using System;
 using UnityEngine;
 using Core.Src.Manager;
 
 /// <summary>
 /// The drag of a hand card. It follows the drag; released above the hand on the local player's
 /// turn, it becomes the card played (GameManager.curChuCard) and the play request goes out;
-/// otherwise it goes back to its column.
+/// otherwise it goes back to where it was picked up.
 /// </summary>
 public class ExampleDragDropItem : MonoBehaviour
 {
-    // How far above the hand's origin, in the hand's units, a release counts as a play.
-    private const float HandTop = 250f;
+    // The hand's height: a card released further above where it was picked up leaves the hand.
+    private const float HandHeight = 200f;
 
     private Vector3 startPosition;
 
@@ -29,9 +30,10 @@ public class ExampleDragDropItem : MonoBehaviour
     void OnDragDropRelease(GameObject surface)
     {
         HandCardView card = GetComponent<HandCardView>();
-        Transform hand = Singleton<ShuffleCardController>.Instance.handRoot.transform;
-        if (GameManager.Instance.IsMyPlayerCanChu && Singleton<ShuffleCardController>.Instance.IsCardInHand(card)
-            && hand.InverseTransformPoint(transform.position).y > HandTop)
+        ShuffleCardController shuffle = Singleton<ShuffleCardController>.Instance;
+        // A card rebuilt after a reconnect has no deal data, so its column is what places it in the hand.
+        bool inHand = Array.Exists(shuffle.cardGroups, group => group.cardGrid.transform == transform.parent);
+        if (GameManager.Instance.IsMyPlayerCanChu && inHand && transform.localPosition.y - startPosition.y > HandHeight)
         {
             GameManager.Instance.curChuCard = card;
             ChuPai304Command cmd = CommandManager.Instance.GetCommand(ChuPai304Command.code) as ChuPai304Command;

@@ -444,6 +444,7 @@ public class PlayerManager : Singleton< PlayerManager> {
 
     public void Clean()
     {
+        _uuid = string.Empty;
         PlayerPrefs.DeleteKey("uuid");
         PlayerPrefs.DeleteKey("screen_name");
         PlayerPrefs.DeleteKey("profile_image_url");

@@ -1,7 +1,8 @@
 // Stand-in for the voice message SDK (gcloud_voice): it records a silent clip as long as the
 // recording lasted, uploads it to and downloads it from a folder on this machine (the setting
-// VOICE_SHARE, else a folder in the temp folder), plays it for its length, and reports each step
-// through the handlers the code attaches when the code polls. Not the SDK's code.
+// VOICE_SHARE, else a folder in the temp folder), plays it through an AudioSource for its length,
+// and reports each step through the handlers the code attaches when the code polls. Not the SDK's
+// code.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -46,6 +47,7 @@ namespace gcloud_voice
         const int SampleRate = 8000, HeaderSize = 44;
         readonly List<(float at, Action report, bool play)> pending = new List<(float, Action, bool)>();
         string recordPath, openId = "";
+        AudioSource player;
         float recordStart;
 
         public override event ApplyMessageKeyCompleteHandler OnApplyMessageKeyComplete;
@@ -116,17 +118,23 @@ namespace gcloud_voice
             return 0;
         }
 
+        /// <summary>Plays the clip through an AudioSource of its own and reports when it is over.</summary>
         public override int PlayRecordedFile(string downloadFilePath)
         {
             float[] seconds = new float[1];
             if (GetFileParam(downloadFilePath, new int[1], seconds) != 0) return 1;
             StopPlayFile();
+            if (player == null) player = new GameObject("VoicePlayer").AddComponent<AudioSource>();
+            player.clip = new AudioClip { name = downloadFilePath, length = seconds[0] };
+            player.time = 0;
+            player.Play();
             Later(seconds[0], () => OnPlayRecordFilComplete?.Invoke(GCloudVoiceCompleteCode.GV_ON_PLAYFILE_DONE, downloadFilePath), true);
             return 0;
         }
 
         public override int StopPlayFile()
         {
+            if (player != null) player.Pause();
             pending.RemoveAll(p => p.play);
             return 0;
         }

@@ -101,6 +101,18 @@ sealed class App : IDisposable
 
     public string ShowWhen(string text, string path = null) { return ShowWhen(s => s.Contains(text), path); }
 
+    /// <summary>Stand-in players fill the empty seats of new rooms until this is disposed.</summary>
+    public static IDisposable Bots()
+    {
+        Server.Type("bots on");
+        return new BotsOff();
+    }
+
+    sealed class BotsOff : IDisposable
+    {
+        public void Dispose() { Server.Type("bots off"); }
+    }
+
     public void Dispose()
     {
         try { process.StandardInput.WriteLine("quit"); process.WaitForExit(3000); }

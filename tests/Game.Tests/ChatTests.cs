@@ -81,26 +81,24 @@ public class ChatTests
     [Fact]
     public void AClientWhoseSocketDropsComesBackToTheSameTable()
     {
-        App.Server.Type("bots on");
-        try
+        using (App.Bots())
+        using (var client = LobbyTests.SignedIn("Cal"))
         {
-            using (var client = LobbyTests.SignedIn("Cal"))
-            {
-                RoomTests.QuickPlay(client);
-                client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count == 21, "Deck");
-                client.ShowWhen("dragTipGroup", "Game.psd");
-                client.Type("drag cards/HandCard 0 400");
-                client.ShowWhen("txtDeckCount \"18\"", "Game.psd");
-                string room = Regex.Match(client.Type("show roomInfo"), "txtRoomId \"(\\S+)\"").Groups[1].Value;
+            RoomTests.QuickPlay(client);
+            client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count == 21, "Deck");
+            var before = client.ShowWhen("dragTipGroup", "Game.psd");
+            // Only the state sent on rejoining shows the deck count before the first flip.
+            Assert.Contains("txtDeckCount \"\"", before);
 
-                App.Server.Type("drop");
-                client.Type("wait 2");
-                var table = client.ShowWhen(shown => shown.Contains("txtDeckCount \"18\"") && Regex.Matches(shown, "HandCard").Count == 20, "Game.psd");
-                Assert.Contains("txtRoomId \"" + room + "\"", table);
-                Assert.Single(Regex.Matches(client.Type("show MyTrashGrid"), "TrashCard"));
-            }
+            App.Server.Type("drop");
+            var table = client.ShowWhen("txtDeckCount \"19\"", "Game.psd");
+            Assert.Equal(Regex.Match(before, "txtRoomId \"\\S+\"").Value, Regex.Match(table, "txtRoomId \"\\S+\"").Value);
+            Assert.Equal(21, Regex.Matches(client.Type("show Deck"), "HandCard").Count);
+
+            client.ShowWhen("dragTipGroup", "Game.psd");
+            client.Type("drag cards/HandCard 0 400");
+            client.ShowWhen("TrashCard", "MyTrashGrid");
         }
-        finally { App.Server.Type("bots off"); }
     }
 
     [Fact]

@@ -34,24 +34,18 @@ public class LobbyFunctionTests
     [Fact]
     public void ScoreHistoryListsTheMatchesPlayed()
     {
-        App.Server.Type("bots on");
-        try
+        using (App.Bots())
+        using (var client = LobbyTests.SignedIn("Jack"))
         {
-            using (var client = LobbyTests.SignedIn("Jack"))
-            {
-                RoomTests.QuickPlay(client);
-                client.Type("click btn_exit");
-                client.ShowWhen("btnOk", "DismissDailog.psd");
-                client.Type("click DismissDailog.psd/content/btnOk");
-                client.ShowWhen("btnScore", "MainBGContent.psd");
-                client.Type("click MainBGContent.psd/btnScore");
-                var rows = client.ShowWhen("scoreItemGroup", "ScoreHistory.psd");
-                Assert.Contains("txtName1 \"Jack\"", rows);
-                Assert.Contains("txtName2 \"Bot", rows);
-                Assert.Matches("txtTime \"对战时间：\\d{4}-", rows);
-            }
+            RoomTests.QuickPlay(client);
+            RoomTests.AskToLeave(client);
+            client.ShowWhen("btnScore", "MainBGContent.psd");
+            client.Type("click MainBGContent.psd/btnScore");
+            var rows = client.ShowWhen("scoreItemGroup", "ScoreHistory.psd");
+            Assert.Contains("txtName1 \"Jack\"", rows);
+            Assert.Contains("txtName2 \"Bot", rows);
+            Assert.Matches("txtTime \"对战时间：\\d{4}-", rows);
         }
-        finally { App.Server.Type("bots off"); }
     }
 
     static void TypeCode(App client, string code)

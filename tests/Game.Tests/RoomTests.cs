@@ -29,6 +29,14 @@ public class RoomTests
         return Regex.Match(table, "txtRoomId \"游戏号:(\\d{6})\"").Groups[1].Value;
     }
 
+    /// <summary>Asks to leave the room (or, for its creator once it plays, to dismiss it).</summary>
+    internal static void AskToLeave(App client)
+    {
+        client.Type("click btn_exit");
+        client.ShowWhen("btnOk", "DismissDailog.psd");
+        client.Type("click DismissDailog.psd/content/btnOk");
+    }
+
     internal static void JoinRoom(App client, string roomId)
     {
         client.Type("click MainEnter.psd/content/GameGroup/btnJoinGame");
@@ -53,18 +61,14 @@ public class RoomTests
     [Fact]
     public void QuickPlayFilledByStandInPlayersDeals()
     {
-        App.Server.Type("bots on");
-        try
+        using (App.Bots())
+        using (var client = LobbyTests.SignedIn("Quin"))
         {
-            using (var client = LobbyTests.SignedIn("Quin"))
-            {
-                var table = QuickPlay(client);
-                Assert.Contains("txtRound \"局数：", table);
-                table = client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count >= 20, "Game.psd");
-                Assert.Contains("txtName \"Bot", table);
-            }
+            var table = QuickPlay(client);
+            Assert.Contains("txtRound \"局数：", table);
+            table = client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count >= 20, "Game.psd");
+            Assert.Contains("txtName \"Bot", table);
         }
-        finally { App.Server.Type("bots off"); }
     }
 
     [Fact]
@@ -99,18 +103,14 @@ public class RoomTests
             Assert.Contains("名称:Uma", second.ShowWhen("txtContent", "PlayerInfoGroup.psd"));
             second.Type("click PlayerInfoGroup.psd/btnClose");
 
-            creator.Type("click btn_exit");
-            creator.ShowWhen("btnOk", "DismissDailog.psd");
-            creator.Type("click DismissDailog.psd/content/btnOk");
+            AskToLeave(creator);
             second.ShowWhen("btnUnagree", "DismissDailog.psd");
             second.Type("click DismissDailog.psd/content/objAgree/btnUnagree");
             foreach (var player in new[] { creator, second, third })
                 player.ShowWhen(shown => !shown.Contains("DismissDailog.psd"));
             Assert.Contains("Game.psd", creator.Type("show"));
 
-            creator.Type("click btn_exit");
-            creator.ShowWhen("btnOk", "DismissDailog.psd");
-            creator.Type("click DismissDailog.psd/content/btnOk");
+            AskToLeave(creator);
             second.ShowWhen("btnAgree", "DismissDailog.psd");
             second.Type("click DismissDailog.psd/content/objAgree/btnAgree");
             third.ShowWhen("btnAgree", "DismissDailog.psd");
@@ -129,9 +129,7 @@ public class RoomTests
             string roomId = CreateRoom(creator);
             JoinRoom(guest, roomId);
             creator.ShowWhen("txtName \"Wes\"", "Game.psd");
-            guest.Type("click btn_exit");
-            guest.ShowWhen("btnOk", "DismissDailog.psd");
-            guest.Type("click DismissDailog.psd/content/btnOk");
+            AskToLeave(guest);
             guest.ShowWhen("btnCreatGame", "MainEnter.psd");
             creator.ShowWhen(shown => !shown.Contains("Wes"), "Game.psd");
         }

@@ -10,16 +10,17 @@ public class TableTests : IDisposable
 {
     readonly App client;
 
+    readonly IDisposable bots = App.Bots();
+
     public TableTests()
     {
-        App.Server.Type("bots on");
         client = LobbyTests.SignedIn("Tab");
     }
 
     public void Dispose()
     {
         client.Dispose();
-        App.Server.Type("bots off");
+        bots.Dispose();
     }
 
     static int CardId(string sprite)
@@ -83,6 +84,23 @@ public class TableTests : IDisposable
     }
 
     [Fact]
+    public void ACardNotDraggedOutOfTheHandOrDraggedOutOfTurnStaysInTheHand()
+    {
+        var hand = DealtAndMyTurn();
+        client.Type("drag cards/HandCard 0 150");
+        client.Type("wait 1");
+        Assert.Equal(21, Hand().Count);
+        Assert.Contains("dragTipGroup", client.Type("show Game.psd"));
+
+        PlayAnyBut(hand, 0);
+        client.ShowWhen("TrashCard", "MyTrashGrid");
+        client.Type("drag cards/HandCard 0 400");
+        client.Type("wait 1");
+        Assert.Equal(20, Hand().Count);
+        Assert.Single(Regex.Matches(client.Type("show MyTrashGrid"), "TrashCard"));
+    }
+
+    [Fact]
     public void PengMeldsTheClaimedCardOntoMyDesk()
     {
         var hand = DealtAndMyTurn();
@@ -129,17 +147,23 @@ public class TableTests : IDisposable
         Assert.Empty(Regex.Matches(client.Type("show MyDeskGrid"), "DeskCard"));
     }
 
-    [Fact]
-    public void HuEndsTheRoundAndTheLastRoundEndsTheMatch()
+    /// <summary>Wins on the next card offered and opens the round's result.</summary>
+    string WinAndShowTheResult()
     {
-        var hand = DealtAndMyTurn();
         App.Server.Type("hu");
-        PlayAnyBut(hand, 0);
+        PlayAnyBut(Hand(), 0);
         client.ShowWhen("opt_hu_n button", "actionGroup");
         client.Type("click opt_hu_n");
         client.ShowWhen("btnShowResult button", "Game.psd");
         client.Type("click btnShowResult");
-        var result = client.ShowWhen("inputTotalPoint", "MatchResult.psd");
+        return client.ShowWhen("inputTotalPoint", "MatchResult.psd");
+    }
+
+    [Fact]
+    public void HuEndsTheRoundAndTheLastRoundEndsTheMatch()
+    {
+        DealtAndMyTurn();
+        var result = WinAndShowTheResult();
         Assert.Contains("objWin", result);
         Assert.Contains("inputTotalPoint \"10\"", result);
         client.Type("click MatchResult.psd/content/btnBack");
@@ -157,13 +181,7 @@ public class TableTests : IDisposable
         RoomTests.CreateRoom(client);
         client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count == 21, "Deck");
         client.ShowWhen("dragTipGroup", "Game.psd");
-        App.Server.Type("hu");
-        PlayAnyBut(Hand(), 0);
-        client.ShowWhen("opt_hu_n button", "actionGroup");
-        client.Type("click opt_hu_n");
-        client.ShowWhen("btnShowResult button", "Game.psd");
-        client.Type("click btnShowResult");
-        client.ShowWhen("btnReplay", "MatchResult.psd");
+        WinAndShowTheResult();
         client.Type("click MatchResult.psd/content/btnReplay");
         var table = client.ShowWhen("txtRound \"局数：2/16\"", "Game.psd");
         Assert.DoesNotContain("MatchResult", client.Type("show"));
