@@ -224,7 +224,7 @@ namespace UnityEngine
             return ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) { return !(a == b); }
-        public override bool Equals(object other) { return other is Object o ? this == o : other == null && destroyed; }
+        public override bool Equals(object other) { return ReferenceEquals(this, other) || other == null && destroyed; }
         public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 
         /// <summary>Destroys a GameObject with its children, or a component, at the end of the frame.</summary>
