@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 namespace Core.Src.Manager
@@ -9,20 +10,12 @@ namespace Core.Src.Manager
     /// </summary>
     public class CommandManager : Singleton<CommandManager>
     {
-        private readonly Dictionary<short, BaseCommand> commands = new Dictionary<short, BaseCommand>();
-
-        public CommandManager()
-        {
-            foreach (var cmd in new BaseCommand[] {
-                new CreateGame203Command(), new JoinRoom204Command(), new LeaveRoom205Command(), new PlayerOffLine206Command(),
-                new PingPong207Command(), new PingPongServe208Command(), new ReadyGame301Command(), new FaPai302Command(),
-                new ChuPai304Command(), new FanPai305Command(), new DealPai306Command(), new BalanceOne307Command(),
-                new BalanceAll308Command(), new WhoChuPai309Command(), new TipChiPengHu310Command(), new WhoFanPai311Command(),
-                new TipClose312Command(), new ReOnline313Command(), new RoomTalk314Command() })
-            {
-                commands[cmd.Code] = cmd;
-            }
-        }
+        private readonly Dictionary<short, BaseCommand> commands = new BaseCommand[] {
+            new CreateGame203Command(), new JoinRoom204Command(), new LeaveRoom205Command(), new PlayerOffLine206Command(),
+            new PingPong207Command(), new PingPongServe208Command(), new ReadyGame301Command(), new FaPai302Command(),
+            new ChuPai304Command(), new FanPai305Command(), new DealPai306Command(), new BalanceOne307Command(),
+            new BalanceAll308Command(), new WhoChuPai309Command(), new TipChiPengHu310Command(), new WhoFanPai311Command(),
+            new TipClose312Command(), new ReOnline313Command(), new RoomTalk314Command() }.ToDictionary(cmd => cmd.Code);
 
         public bool IsConnected
         {

@@ -250,21 +250,40 @@ namespace GameServer
             if (offers.Count == 0) Later(NobodyTakes);
         }
 
-        static IEnumerable<ChiOne> ChiSets(List<int> hand, int card)
+        /// <summary>The chi sets a hand can make with the card; where the hand holds the card too, it
+        /// must also chi that copy, and those sets are offered one level below.</summary>
+        static List<ChiOne> ChiSets(List<int> hand, int card)
         {
-            int index = 0;
+            var list = new List<ChiOne>();
+            foreach (var set in Sets(hand, card, false))
+            {
+                var top = new ChiOne { Index = list.Count + 1 };
+                top.Pais.Add(set);
+                list.Add(top);
+                var rest = hand.ToList();
+                foreach (int c in set.Where(c => c != card)) rest.Remove(c);
+                if (!rest.Contains(card)) continue;
+                foreach (var second in Sets(rest, card, true))
+                {
+                    var child = new ChiOne { Index = list.Count + 1, Parentindex = top.Index };
+                    child.Pais.Add(second);
+                    list.Add(child);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>Three in a row of the card's size, holding the card, whose other cards (and the
+        /// card itself, when it comes from the hand) the hand holds.</summary>
+        static IEnumerable<int[]> Sets(List<int> hand, int card, bool cardFromHand)
+        {
             for (int start = card - 2; start <= card; start++)
             {
                 var set = new[] { start, start + 1, start + 2 };
                 if (set.Any(c => c % 100 < 1 || c % 100 > 10 || c / 100 != card / 100)) continue;
                 var needed = set.ToList();
-                needed.Remove(card);
-                if (needed.All(c => hand.Count(h => h == c) >= needed.Count(n => n == c)))
-                {
-                    var chi = new ChiOne { Index = ++index, Parentindex = 0 };
-                    chi.Pais.Add(set);
-                    yield return chi;
-                }
+                if (!cardFromHand) needed.Remove(card);
+                if (needed.All(c => hand.Count(h => h == c) >= needed.Count(n => n == c))) yield return set;
             }
         }
 
@@ -331,18 +350,25 @@ namespace GameServer
                 EndRound(seat);
                 return;
             }
-            List<int> set;
-            if (type == Peng) set = new List<int> { card, card, card };
+            var sets = new List<IEnumerable<int>>();
+            if (type == Peng) sets.Add(new[] { card, card, card });
             else
             {
                 int pick = choice.Count > 0 ? choice[choice.Count - 1] : 1;
-                set = (offer.Chipailist.FirstOrDefault(c => c.Index == pick) ?? offer.Chipailist[0]).Pais.ToList();
+                var chosen = offer.Chipailist.FirstOrDefault(c => c.Index == pick) ?? offer.Chipailist[0];
+                var parent = offer.Chipailist.FirstOrDefault(c => c.Index == chosen.Parentindex);
+                if (parent != null) sets.Add(parent.Pais);
+                sets.Add(chosen.Pais);
             }
-            var fromHand = set.ToList();
-            fromHand.Remove(card);
-            foreach (int c in fromHand) hands[seat].Remove(c);
-            melds[seat].Add(new BalancePaiOne { Index = type, Pais = { set } });
-            resp.Chipais.Add(new ChiOne { Index = 1, Pais = { set } });
+            // The first set holds the card on the table; every other card comes from the hand.
+            foreach (var set in sets)
+            {
+                var fromHand = set.ToList();
+                if (set == sets[0]) fromHand.Remove(card);
+                foreach (int c in fromHand) hands[seat].Remove(c);
+                melds[seat].Add(new BalancePaiOne { Index = type, Pais = { set } });
+                resp.Chipais.Add(new ChiOne { Index = resp.Chipais.Count + 1, Pais = { set } });
+            }
             resp.Hunum = resp.Showhunum = hus[seat];
             ToAll(306, resp);
             Turn(seat);

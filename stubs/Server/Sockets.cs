@@ -87,11 +87,6 @@ namespace GameServer
             }
         }
 
-        static User Find(long playerId)
-        {
-            return Room.All.Values.SelectMany(r => r.Seats).FirstOrDefault(u => u != null && u.Id == playerId);
-        }
-
         static void Handle(Session session, short code, byte[] body)
         {
             lock (Program.Gate)
