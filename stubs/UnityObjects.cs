@@ -329,6 +329,7 @@ namespace UnityEngine
 
         internal void Attach(Transform p)
         {
+            EngineLoop.roots.Remove(gameObject);
             parentTransform = p;
             p.children.Add(this);
             gameObject.isAsset = p.gameObject.isAsset;
