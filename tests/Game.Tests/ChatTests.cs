@@ -20,7 +20,7 @@ public class ChatTests
     }
 
     [Fact]
-    public void APhraseAndAnEmojiShowOnTheSendersSeatForEveryone()
+    public void APhraseShowsABubbleOnTheSendersSeatForEveryone()
     {
         var (creator, guest) = TwoInARoom();
         using (creator)
@@ -31,7 +31,16 @@ public class ChatTests
             creator.Type("click objFace/btnTalk3");
             creator.ShowWhen("Talk0Bubble", "Game.psd");
             guest.ShowWhen("Talk2Bubble", "Game.psd");
+        }
+    }
 
+    [Fact]
+    public void AnEmojiShowsOnTheSendersSeatForEveryone()
+    {
+        var (creator, guest) = TwoInARoom();
+        using (creator)
+        using (guest)
+        {
             guest.Type("click biaoqing");
             guest.ShowWhen("btnbiaoqing_5", "objFace");
             guest.Type("click objFace/btnbiaoqing_5");

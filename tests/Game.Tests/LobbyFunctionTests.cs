@@ -18,16 +18,26 @@ public class LobbyFunctionTests
     }
 
     [Fact]
-    public void MessagesShowTheLastSystemMessageAndTheMarqueeRunsItsLines()
+    public void MessagesShowTheLastSystemMessage()
     {
         App.Server.Type("news 1 5 Old news");
         App.Server.Type("news 1 5 Tables open at nine");
-        App.Server.Type("news 2 3 Marquee " + Path.GetRandomFileName());
         using (var client = LobbyTests.SignedIn("Ivan"))
         {
-            Assert.Contains("txtContent \"Marquee", client.ShowWhen("Marquee", "PaoMa.psd"));
             client.Type("click MainBGContent.psd/btnMessage");
             Assert.Contains("txtContent \"\\nTables open at nine\"", client.ShowWhen("nine", "Message.psd"));
+        }
+    }
+
+    [Fact]
+    public void TheMarqueeRunsItsLineAfterSignIn()
+    {
+        string line = "Marquee " + Path.GetRandomFileName();
+        App.Server.Type("news 2 3 " + line);
+        using (var client = LobbyTests.SignedIn("Iris"))
+        {
+            Assert.Contains("txtContent \"" + line + "\"", client.ShowWhen(line, "PaoMa.psd"));
+            client.ShowWhen(shown => !shown.Contains(line));
         }
     }
 
