@@ -15,10 +15,10 @@ public class Engine : MonoBehaviour
     void Awake()
     {
         Instance = this;
+        GameConfig.URL = PlayerPrefs.GetString("URL", GameConfig.URL);
         GameObject scene = Instantiate(Resources.Load("Start") as GameObject);
         scene.transform.parent = transform;
         TipsPanel = GameUtility.FindDeepChild(gameObject, "TipsPanel").gameObject;
-        GameConfig.URL = PlayerPrefs.GetString("URL", GameConfig.URL);
     }
 
     void Start()

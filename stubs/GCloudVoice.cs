@@ -10,7 +10,7 @@ using UnityEngine;
 
 namespace gcloud_voice
 {
-    public enum GCloudVoiceMode { RealTime, Messages }
+    public enum GCloudVoiceMode { Messages }
 
     public abstract class IGCloudVoice
     {

@@ -258,12 +258,12 @@ public class UISpriteAnimation : MonoBehaviour
 
 public abstract class UITweener : MonoBehaviour
 {
-    public enum Style { Once, Loop, PingPong }
+    public enum Style { Once, Loop }
     public static UITweener current { get; private set; }
     public float delay, duration = 1f;
     public Style style = Style.Once;
     internal List<EventDelegate> onFinished = new List<EventDelegate>();
-    float factor, startTime = -1, direction = 1;
+    float factor, startTime = -1;
 
     public void SetOnFinished(EventDelegate.Callback del)
     {
@@ -273,7 +273,6 @@ public abstract class UITweener : MonoBehaviour
 
     public void PlayForward()
     {
-        direction = 1;
         enabled = true;
         Update();
     }
@@ -281,7 +280,7 @@ public abstract class UITweener : MonoBehaviour
     public void ResetToBeginning()
     {
         startTime = -1;
-        factor = direction < 0 ? 1 : 0;
+        factor = 0;
         Sample(factor);
     }
 
@@ -290,13 +289,12 @@ public abstract class UITweener : MonoBehaviour
         if (startTime < 0) startTime = Time.time + delay;
         if (Time.time < startTime) return;
         float step = duration > 0 ? Time.deltaTime / duration : 1;
-        factor += step * direction;
+        factor += step;
         if (style == Style.Loop && factor > 1) factor -= (float)Math.Floor(factor);
-        else if (style == Style.PingPong && (factor > 1 || factor < 0)) { factor = Math.Max(0, Math.Min(1, factor)); direction = -direction; }
-        bool done = style == Style.Once && (duration == 0 || factor > 1 || factor < 0);
-        Sample(Math.Max(0, Math.Min(1, factor)));
+        bool done = style == Style.Once && factor >= 1;
+        factor = Math.Min(1, factor);
+        Sample(factor);
         if (!done) return;
-        factor = Math.Max(0, Math.Min(1, factor));
         enabled = false;
         var before = current;
         current = this;

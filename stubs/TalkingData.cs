@@ -1,7 +1,7 @@
 // Stand-in for the TalkingData analytics SDK: it records nothing. Not the SDK's code.
 using System.Collections.Generic;
 
-public enum Gender { UNKNOW, MALE, FEMALE }
+public enum Gender { MALE, FEMALE }
 
 public static class TalkingDataGA
 {
