@@ -88,28 +88,17 @@ namespace Core.Src.Manager
                 var head = new byte[6];
                 while (true)
                 {
-                    ReadFully(stream, head);
+                    stream.ReadExactly(head);
                     int length = head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3];
                     short code = (short)(head[4] << 8 | head[5]);
                     var body = new byte[length - 2];
-                    ReadFully(stream, body);
+                    stream.ReadExactly(body);
                     received.Enqueue(() => CommandManager.Instance.OnReceive(code, body));
                 }
             }
             catch (Exception)
             {
                 tcp.Close();
-            }
-        }
-
-        private static void ReadFully(Stream stream, byte[] buffer)
-        {
-            int read = 0;
-            while (read < buffer.Length)
-            {
-                int n = stream.Read(buffer, read, buffer.Length - read);
-                if (n <= 0) throw new EndOfStreamException();
-                read += n;
             }
         }
     }

@@ -37,24 +37,14 @@ namespace GameServer
                 var stream = client.GetStream();
                 while (true)
                 {
-                    var head = ReadExactly(stream, 6);
-                    int length = head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3];
-                    handle(this, (short)(head[4] << 8 | head[5]), ReadExactly(stream, length - 2));
+                    var head = new byte[6];
+                    stream.ReadExactly(head);
+                    var body = new byte[(head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3]) - 2];
+                    stream.ReadExactly(body);
+                    handle(this, (short)(head[4] << 8 | head[5]), body);
                 }
             }
             catch (Exception) { }
-        }
-
-        static byte[] ReadExactly(Stream stream, int count)
-        {
-            var buffer = new byte[count];
-            for (int read = 0; read < count; )
-            {
-                int n = stream.Read(buffer, read, count - read);
-                if (n <= 0) throw new EndOfStreamException();
-                read += n;
-            }
-            return buffer;
         }
     }
 

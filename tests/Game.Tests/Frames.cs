@@ -5,9 +5,11 @@ static class Frames
 {
     public static (short code, byte[] body) Read(Stream stream)
     {
-        var head = ReadExactly(stream, 6);
-        int length = head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3];
-        return ((short)(head[4] << 8 | head[5]), ReadExactly(stream, length - 2));
+        var head = new byte[6];
+        stream.ReadExactly(head);
+        var body = new byte[(head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3]) - 2];
+        stream.ReadExactly(body);
+        return ((short)(head[4] << 8 | head[5]), body);
     }
 
     public static void Write(Stream stream, short code, byte[] body)
@@ -15,17 +17,5 @@ static class Frames
         int length = body.Length + 2;
         stream.Write(new[] { (byte)(length >> 24), (byte)(length >> 16), (byte)(length >> 8), (byte)length, (byte)(code >> 8), (byte)code }, 0, 6);
         stream.Write(body, 0, body.Length);
-    }
-
-    static byte[] ReadExactly(Stream stream, int count)
-    {
-        var buffer = new byte[count];
-        for (int read = 0; read < count; )
-        {
-            int n = stream.Read(buffer, read, count - read);
-            if (n <= 0) throw new EndOfStreamException();
-            read += n;
-        }
-        return buffer;
     }
 }
