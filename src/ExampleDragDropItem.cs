@@ -10,7 +10,7 @@ using Core.Src.Manager;
 public class ExampleDragDropItem : MonoBehaviour
 {
     // The hand's height: a card released further above where it was picked up leaves the hand.
-    private const float HandHeight = 200f;
+    private const float HAND_HEIGHT = 200f;
 
     private Vector3 startPosition;
 
@@ -33,7 +33,7 @@ public class ExampleDragDropItem : MonoBehaviour
         ShuffleCardController shuffle = Singleton<ShuffleCardController>.Instance;
         // A card rebuilt after a reconnect has no deal data, so its column is what places it in the hand.
         bool inHand = Array.Exists(shuffle.cardGroups, group => group.cardGrid.transform == transform.parent);
-        if (GameManager.Instance.IsMyPlayerCanChu && inHand && transform.localPosition.y - startPosition.y > HandHeight)
+        if (GameManager.Instance.IsMyPlayerCanChu && inHand && transform.localPosition.y - startPosition.y > HAND_HEIGHT)
         {
             GameManager.Instance.curChuCard = card;
             ChuPai304Command cmd = CommandManager.Instance.GetCommand(ChuPai304Command.code) as ChuPai304Command;

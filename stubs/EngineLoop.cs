@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 
 namespace UnityEngine
 {
@@ -140,9 +139,8 @@ namespace UnityEngine
     /// <summary>
     /// A layout file: one object per line, indented two spaces a level. A line holds the object's
     /// name, then the type names of its components, `!inactive` for an inactive object, and
-    /// `Type.member=value` for values set in the inspector. A value is a number, a word, a quoted
-    /// string, `x,y,z` for a vector, or `@path` (`@path:Type`) for an object of the same layout by its
-    /// path below the top object (`@.` is the top object); `@a;@b` is a list; `@path:Type.Method` is
+    /// `Type.member=value` for values set in the inspector. A value is a number, a word, or `@path`
+    /// (`@path:Type`) for an object of the same layout by its path below the top object (`@.` is the top object); `@a;@b` is a list; `@path:Type.Method` is
     /// an EventDelegate calling that method.
     /// </summary>
     internal static class Layout
@@ -158,7 +156,7 @@ namespace UnityEngine
             {
                 if (raw.Trim().Length == 0 || raw.TrimStart().StartsWith("#")) continue;
                 int level = (raw.Length - raw.TrimStart(' ').Length) / 2;
-                var tokens = Tokens(raw.Trim());
+                var tokens = raw.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 var go = new GameObject(tokens[0], true);
                 if (level == 0) top = go;
                 else go.transform.Attach(stack[level - 1].transform);
@@ -174,23 +172,6 @@ namespace UnityEngine
             }
             foreach (var v in values) Set(top, v.go, v.member, v.value);
             return top;
-        }
-
-        static List<string> Tokens(string line)
-        {
-            var list = new List<string>();
-            var sb = new StringBuilder();
-            bool quoted = false;
-            for (int i = 0; i < line.Length; i++)
-            {
-                char ch = line[i];
-                if (quoted && ch == '\\' && i + 1 < line.Length) { char n = line[++i]; sb.Append(n == 'n' ? '\n' : n); }
-                else if (ch == '"') quoted = !quoted;
-                else if (ch == ' ' && !quoted) { if (sb.Length > 0) { list.Add(sb.ToString()); sb.Clear(); } }
-                else sb.Append(ch);
-            }
-            if (sb.Length > 0) list.Add(sb.ToString());
-            return list;
         }
 
         internal static Type FindType(string name)
@@ -225,10 +206,6 @@ namespace UnityEngine
             if (type == typeof(string)) return value;
             if (type.IsEnum) return Enum.Parse(type, value);
             if (type.IsPrimitive) return System.Convert.ChangeType(value, type, inv);
-            var n = value.Split(',').Select(s => float.TryParse(s, NumberStyles.Float, inv, out var f) ? f : 0f).ToArray();
-            if (type == typeof(Vector3)) return new Vector3(n[0], n[1], n.Length > 2 ? n[2] : 0);
-            if (type == typeof(Vector2)) return new Vector2(n[0], n[1]);
-            if (type == typeof(Color)) return new Color(n[0], n[1], n[2]);
             if (type.IsArray || type.IsGenericType)
             {
                 var element = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];

@@ -1,6 +1,6 @@
 using System.IO;
 
-/// <summary>The game socket's frames as a peer reads and writes them: length, code, body.</summary>
+/// <summary>The game socket's frames as a peer reads them: length, code, body.</summary>
 static class Frames
 {
     public static (short code, byte[] body) Read(Stream stream)
@@ -10,12 +10,5 @@ static class Frames
         var body = new byte[(head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3]) - 2];
         stream.ReadExactly(body);
         return ((short)(head[4] << 8 | head[5]), body);
-    }
-
-    public static void Write(Stream stream, short code, byte[] body)
-    {
-        int length = body.Length + 2;
-        stream.Write(new[] { (byte)(length >> 24), (byte)(length >> 16), (byte)(length >> 8), (byte)length, (byte)(code >> 8), (byte)code }, 0, 6);
-        stream.Write(body, 0, body.Length);
     }
 }

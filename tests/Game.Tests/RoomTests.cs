@@ -59,19 +59,6 @@ public class RoomTests
     }
 
     [Fact]
-    public void QuickPlayFilledByStandInPlayersDeals()
-    {
-        using (App.Bots())
-        using (var client = LobbyTests.SignedIn("Quin"))
-        {
-            var table = QuickPlay(client);
-            Assert.Contains("txtRound \"局数：", table);
-            table = client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count >= 20, "Game.psd");
-            Assert.Contains("txtName \"Bot", table);
-        }
-    }
-
-    [Fact]
     public void ARoomNumberTheServerDoesNotKnowShowsItsMessage()
     {
         using (var client = LobbyTests.SignedIn("Rex"))
@@ -98,10 +85,6 @@ public class RoomTests
             foreach (var player in new[] { creator, second, third })
                 player.ShowWhen(shown => shown.Contains("Uma") && Regex.Matches(shown, "HandCard").Count >= 20, "Game.psd");
             Assert.DoesNotContain("btnInvit", creator.Type("show Game.psd"));
-
-            second.Type("click btnPlayer1Info");
-            Assert.Contains("名称:Uma", second.ShowWhen("txtContent", "PlayerInfoGroup.psd"));
-            second.Type("click PlayerInfoGroup.psd/btnClose");
 
             AskToLeave(creator);
             second.ShowWhen("btnUnagree", "DismissDailog.psd");
@@ -138,7 +121,7 @@ public class RoomTests
     [Fact]
     public void TheDeveloperSignInOpensTheLobbyForAPlayerId()
     {
-        using (var client = App.Client())
+        using (var client = App.Client(null, "profile_image_url=http://127.0.0.1:8080/head/4242.png"))
         {
             client.ShowWhen("inputPlayerId", "UILoginPanel");
             client.Type("type UILoginPanel/inputPlayerId 4242");

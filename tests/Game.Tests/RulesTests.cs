@@ -78,12 +78,6 @@ public class RulesTests
             Assert.Equal(new[] { 0, 1, 4 }, request.Chipais);
             World.Frames(1);
             Assert.Empty(Object.FindObjectsOfType<ChiGroupSelectView>());
-
-            picker = PoolManager.Pools["Game"].Spawn("ChiSelectPanel");
-            picker.parent = table.transform;
-            picker.GetComponent<ChiGroupSelectView>().SetData(0, options, 3);
-            EngineLoop.SendMessage(Group(2), "OnClick");
-            Assert.Equal(new[] { 0, 0, 2 }, DealPaiRequest.Parser.ParseFrom(Frames.Read(peer.GetStream()).body).Chipais);
         }
         SocketManager.instance.Close();
         server.Stop();

@@ -75,6 +75,9 @@ public class TableTests : IDisposable
     {
         var hand = DealtAndMyTurn();
         Assert.Equal(21, hand.Count);
+        var seated = client.Type("show Game.psd");
+        Assert.Contains("txtRound \"局数：", seated);
+        Assert.Contains("txtName \"Bot", seated);
         int played = PlayAnyBut(hand, 0);
         var table = client.ShowWhen("txtDeckCount \"18\"", "Game.psd");
         Assert.Contains("GetCard", table);
