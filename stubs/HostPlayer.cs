@@ -3,7 +3,9 @@
 // a screen. Commands, one a line:
 //   show [path]            the visible UI tree: label and input texts, sprite names, toggles, buttons
 //   click path             NGUI's OnClick to the object's components (a disabled UIButton takes none)
-//   press path / release path   NGUI's OnPress(true/false)
+//   press path             NGUI's OnPress(true), the pointer on the object
+//   release path [dx dy]   NGUI's OnPress(false), the pointer on the object or, a finger slid
+//                          away, that far from it
 //   drag path dx dy        press, drag by a distance and release
 //   type path text         text into a UIInput
 //   wait seconds           let the frames run
@@ -87,12 +89,15 @@ public static class HostPlayer
                 return 0;
             case "press":
             case "release":
-                EngineLoop.SendMessage(Find(path), "OnPress", verb == "press");
+                var pressed = Find(path);
+                var off = parts.Length > 2 ? Offset(parts[2]) : new float[2];
+                Input.mousePosition = ScreenPoint(pressed) + new Vector3(off[0], off[1], 0);
+                EngineLoop.SendMessage(pressed, "OnPress", verb == "press");
                 return 0;
             case "drag":
                 var item = Find(path);
-                var d = parts[2].Split(' ').Select(s => float.Parse(s, CultureInfo.InvariantCulture)).ToArray();
-                Input.mousePosition = UICamera.mainCamera != null ? UICamera.mainCamera.WorldToScreenPoint(item.transform.position) : Vector3.zero;
+                var d = Offset(parts[2]);
+                Input.mousePosition = ScreenPoint(item);
                 EngineLoop.SendMessage(item, "OnPress", true);
                 EngineLoop.SendMessage(item, "OnDrag", new Vector2(d[0], d[1]));
                 Input.mousePosition = Input.mousePosition + new Vector3(d[0], d[1], 0);
@@ -107,6 +112,16 @@ public static class HostPlayer
             default:
                 throw new ArgumentException("unknown command");
         }
+    }
+
+    static float[] Offset(string dxdy)
+    {
+        return dxdy.Split(' ').Select(s => float.Parse(s, CultureInfo.InvariantCulture)).ToArray();
+    }
+
+    static Vector3 ScreenPoint(GameObject go)
+    {
+        return UICamera.mainCamera != null ? UICamera.mainCamera.WorldToScreenPoint(go.transform.position) : Vector3.zero;
     }
 
     static string PathOf(GameObject go)

@@ -40,28 +40,31 @@ namespace TinyFrameWork
 			// Group 1 makes the four colour toggles mutually exclusive. The number sent to
 			// SetBGType must match the one ShowWindow checks: R is 1, G is 2, B is 3, Gray is 4.
 			this.psdView.togColorB.group = 1;
-			// onChange fires both on and off, so one press stores the type twice; the toggle
-			// turning on is the one that runs last.
+			// onChange fires both on and off; only the toggle turning on stores its type.
 			EventDelegate.Add(this.psdView.togColorB.onChange, delegate
 			{
+				if (!this.psdView.togColorB.value) return;
 				SoundManager.Instance.SetBGType("3");
 				EventManager.instance.DispatchEvent(ActionManager.Instance, ActionData.LOCAL_ACTION_CHANGE_BG.ToString(), new object[0]);
 			});
 			this.psdView.togColorG.group = 1;
 			EventDelegate.Add(this.psdView.togColorG.onChange, delegate
 			{
+				if (!this.psdView.togColorG.value) return;
 				SoundManager.Instance.SetBGType("2");
 				EventManager.instance.DispatchEvent(ActionManager.Instance, ActionData.LOCAL_ACTION_CHANGE_BG.ToString(), new object[0]);
 			});
 			this.psdView.togColorR.group = 1;
 			EventDelegate.Add(this.psdView.togColorR.onChange, delegate
 			{
+				if (!this.psdView.togColorR.value) return;
 				SoundManager.Instance.SetBGType("1");
 				EventManager.instance.DispatchEvent(ActionManager.Instance, ActionData.LOCAL_ACTION_CHANGE_BG.ToString(), new object[0]);
 			});
 			this.psdView.togColorGray.group = 1;
 			EventDelegate.Add(this.psdView.togColorGray.onChange, delegate
 			{
+				if (!this.psdView.togColorGray.value) return;
 				SoundManager.Instance.SetBGType("4");
 				EventManager.instance.DispatchEvent(ActionManager.Instance, ActionData.LOCAL_ACTION_CHANGE_BG.ToString(), new object[0]);
 			});

@@ -70,7 +70,6 @@ namespace TinyFrameWork
         /// </summary>
         private void OnGetSystemMsg(params object[] args)
         {
-            txtContent.text = string.Empty;
 
             JsonData jsonData = args[0] as JsonData;
 

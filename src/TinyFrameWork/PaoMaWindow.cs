@@ -16,13 +16,14 @@ namespace TinyFrameWork
         private PaoMaView psdView = null;
 
         /// <summary>
-        /// msgList holds pending messages; historyMSGList holds newsIds already shown, to skip
+        /// msgList holds pending messages; historyMSGList holds newsIds already queued, to skip
         /// repeats.
         /// </summary>
         List<JsonData> msgList = new List<JsonData>();
         List<string> historyMSGList = new List<string>();
 
         float lastShowTime = 0;
+        bool isPlaying = false;
 
         protected override void SetWindowId()
         {
@@ -51,19 +52,19 @@ namespace TinyFrameWork
 
             WindowContextData_PaoMa paoMaData = contextData as WindowContextData_PaoMa;
 
-            // The newsId is added to history only after a message finishes, so one still queued or
-            // showing can be queued again.
+            // The newsId is added to history when it is queued, so one queued or showing is not
+            // queued again.
             for (int i = 0; i < paoMaData.msgList.Count; i++)
             {
                 if (paoMaData.msgList[i]["type"].ToString() == "2" && !historyMSGList.Contains(paoMaData.msgList[i]["newsId"].ToString()))
                 {
+                    historyMSGList.Add(paoMaData.msgList[i]["newsId"].ToString());
                     msgList.Add(paoMaData.msgList[i]);
                 }
             }
 
-            // Each ShowWindow starts its own delay chain, so calling it while a chain runs plays
-            // messages on two chains.
-            playPaoMa();
+            // One delay chain plays the queue; a ShowWindow while it runs only adds to the queue.
+            if (!isPlaying) playPaoMa();
         }
 
         private void playPaoMa()
@@ -75,6 +76,7 @@ namespace TinyFrameWork
                 msgData = msgList[0];
                 psdView.txtContent.text = msgData["content"].ToString();
                 msgList.RemoveAt(0);
+                isPlaying = true;
 
                 if (lastShowTime > 0 && GameUtil.IsShowLog)
                     GameUtil.LogError(Time.time - lastShowTime);
@@ -83,6 +85,7 @@ namespace TinyFrameWork
             }
             else
             {
+                isPlaying = false;
                 UICenterMasterManager.Instance.HideWindow(WindowID.WindowID_PPocket_PaoMa);
                 return;
             }
@@ -96,7 +99,6 @@ namespace TinyFrameWork
 
             DelayController.Delay(Engine.Instance.gameObject, (obj) =>
                        {
-                           historyMSGList.Add(msgData["newsId"].ToString());
                            playPaoMa();
                        }, showTIme);
 

@@ -255,9 +255,9 @@ public class GCloudChatManager : Singleton<GCloudChatManager>
         if (ret == 0)
         {
             float endRecordTime = Time.time;
-            // Clips of 1 second or less of Time.time, which follows timeScale, are dropped. They
-            // are not uploaded, played, bubbled or kept in history.
-            if (endRecordTime - startRecordTime > 1.0f)
+            // Cancelled clips, and clips of 1 second or less of Time.time, which follows timeScale,
+            // are dropped. They are not uploaded, played, bubbled or kept in history.
+            if (!IsCancelSend && endRecordTime - startRecordTime > 1.0f)
             {
                 int ret1 = m_voiceengine.UploadRecordedFile(m_recordpath, 60000);
                 s_strLog += "\r\nstart upload record file to svr...ret=" + ret1;

@@ -50,12 +50,21 @@ public class ChatTests
     }
 
     [Fact]
-    public void AVoiceMessageIsRecordedSentAndPlayedByTheOthers()
+    public void AVoiceMessageIsRecordedSentAndPlayedByTheOthersUnlessTheFingerSlidAway()
     {
         var (creator, guest) = TwoInARoom();
         using (creator)
         using (guest)
         {
+            creator.Type("press btn_audio_record_h");
+            creator.ShowWhen("VoiceChat", "Game.psd");
+            creator.Type("wait 1.6");
+            creator.Type("release btn_audio_record_h 0 300");
+            creator.Type("wait 2");
+            Assert.DoesNotContain("Talk0Bubble", creator.Type("show Game.psd"));
+            Assert.DoesNotContain("Talk2Bubble", guest.Type("show Game.psd"));
+            Assert.False(File.Exists(Path.Combine(guest.DataFolder, "1.dat")));
+
             creator.Type("press btn_audio_record_h");
             creator.ShowWhen("VoiceChat", "Game.psd");
             creator.Type("wait 1.6");

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -22,22 +23,31 @@ public class LobbyFunctionTests
     {
         App.Server.Type("news 1 5 Old news");
         App.Server.Type("news 1 5 Tables open at nine");
+        App.Server.Type("news 2 1 Welcome");
         using (var client = LobbyTests.SignedIn("Ivan"))
         {
             client.Type("click MainBGContent.psd/btnMessage");
             Assert.Contains("txtContent \"\\nTables open at nine\"", client.ShowWhen("nine", "Message.psd"));
+            client.Type("wait 3");
+            Assert.Contains("txtContent \"\\nTables open at nine\"", client.Type("show Message.psd"));
         }
     }
 
     [Fact]
-    public void TheMarqueeRunsItsLineAfterSignIn()
+    public void TheMarqueeRunsEachLineOnceForItsShowtime()
     {
-        string line = "Marquee " + Path.GetRandomFileName();
-        App.Server.Type("news 2 3 " + line);
+        string one = "Marquee " + Path.GetRandomFileName(), two = "Marquee " + Path.GetRandomFileName();
+        App.Server.Type("news 2 5 " + one);
+        App.Server.Type("news 2 3 " + two);
         using (var client = LobbyTests.SignedIn("Iris"))
         {
-            Assert.Contains("txtContent \"" + line + "\"", client.ShowWhen(line, "PaoMa.psd"));
-            client.ShowWhen(shown => !shown.Contains(line));
+            Assert.Contains("txtContent \"" + one + "\"", client.ShowWhen(one, "PaoMa.psd"));
+            var start = DateTime.Now;
+            client.ShowWhen(two, "PaoMa.psd");
+            Assert.InRange((DateTime.Now - start).TotalSeconds, 4, 6.5);
+            client.ShowWhen(shown => !shown.Contains(two));
+            client.Type("wait 2");
+            Assert.DoesNotContain("Marquee", client.Type("show"));
         }
     }
 
@@ -145,6 +155,10 @@ public class LobbyFunctionTests
             Assert.Contains("togColorB [ ]", settings);
             Assert.Contains("togTypeH [x]", settings);
             Assert.Contains("togTypeP [ ]", settings);
+            again.Type("click GameSetting.psd/content/btnClose");
+            again.ShowWhen(shown => !shown.Contains("GameSetting.psd"));
+            again.Type("click MainBGContent.psd/btnSetting");
+            Assert.Contains("togColorR [x]", again.ShowWhen("togMusic", "GameSetting.psd"));
         }
     }
 }
