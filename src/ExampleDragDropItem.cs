@@ -4,8 +4,8 @@ using Core.Src.Manager;
 
 /// <summary>
 /// The drag of a hand card. It follows the drag; released above the hand on the local player's
-/// turn, it becomes the card played (GameManager.curChuCard) and the play request goes out;
-/// otherwise it goes back to where it was picked up.
+/// turn, it becomes the card played (GameManager.curChuCard) and the play request goes out, once a
+/// turn; otherwise it goes back to where it was picked up.
 /// </summary>
 public class ExampleDragDropItem : MonoBehaviour
 {
@@ -36,6 +36,8 @@ public class ExampleDragDropItem : MonoBehaviour
         if (GameManager.Instance.IsMyPlayerCanChu && inHand && transform.localPosition.y - startPosition.y > HAND_HEIGHT)
         {
             GameManager.Instance.curChuCard = card;
+            // One play a turn: the next turn comes with the next 309.
+            GameManager.Instance.curChuPaiPlayerId = 0;
             ChuPai304Command cmd = CommandManager.Instance.GetCommand(ChuPai304Command.code) as ChuPai304Command;
             cmd.Request(cmd.BuildRequestMessage(RoomManager.Instance.MyPlayerId, card.CardID));
             return;

@@ -10,7 +10,8 @@
 //   type path text         text into a UIInput
 //   wait seconds           let the frames run
 //   quit
-// A path is an object's name or the end of its '/'-path among the visible objects. Each command is
+// A path is an object's name or the end of its '/'-path among the visible objects; PATH#N names the
+// N-th visible object that matches, counted from 1 in scene order (PATH is PATH#1). Each command is
 // answered by a line "done <command>" (or "error <command>: why"). Options: --data FOLDER (this
 // client's data folder) and --set KEY=VALUE (a PlayerPrefs value set before the start).
 using System;
@@ -129,10 +130,12 @@ public static class HostPlayer
         return go.transform.parent == null ? go.name : PathOf(go.transform.parent.gameObject) + "/" + go.name;
     }
 
-    /// <summary>The first visible object whose path ends with the given path.</summary>
+    /// <summary>The first (or, for PATH#N, the N-th) visible object whose path ends with the given path.</summary>
     static GameObject Find(string path)
     {
-        var found = EngineLoop.SceneObjects().FirstOrDefault(go => go.activeInHierarchy && ("/" + PathOf(go)).EndsWith("/" + path));
+        int hash = path.LastIndexOf('#'), n = hash > 0 ? int.Parse(path.Substring(hash + 1)) : 1;
+        string end = "/" + (hash > 0 ? path.Substring(0, hash) : path);
+        var found = EngineLoop.SceneObjects().Where(go => go.activeInHierarchy && ("/" + PathOf(go)).EndsWith(end)).Skip(n - 1).FirstOrDefault();
         if (found == null) throw new ArgumentException("no visible object " + path);
         return found;
     }

@@ -1,8 +1,9 @@
 // Stand-in for the game's server: a room and its rounds. Three seats; stand-in players ready, play
 // the first card of their hand, flip, and pass. A round deals 80 cards (1-10 and 101-110, four of
-// each), 20 a player and the dealer's extra card; players play and flip in turn, peng and chi are
-// offered to people who hold the cards for them, the round ends on a hu or an empty wall, and the
-// match after the room's round count (rules[2]).
+// each), 20 a player and the dealer's extra card (the room's creator deals first); players play
+// and flip in turn, a hand's copies of the card meld as wei, ti or pao, peng and chi are offered to
+// people who hold the cards for them, the round ends on a hu or an empty wall, and the match after
+// the room's round count (rules[2]).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +15,7 @@ namespace GameServer
     public class Room
     {
         public static readonly Dictionary<string, Room> All = new Dictionary<string, Room>();
-        const int Guo = 1, Chi = 2, Peng = 3, Hu = 4;
+        const int Guo = 1, Chi = 2, Peng = 3, Hu = 4, Wei = 5, Ti = 6, Pao = 7, HuNum = 10;
         static readonly Random random = new Random();
 
         public readonly string Id;
@@ -67,7 +68,7 @@ namespace GameServer
                 yield return new PlayerInfo
                 {
                     Playerid = u.Id, Seat = i, Nickname = u.Name, Head = u.Head, Gender = u.Gender, Ip = "127.0.0.1",
-                    Isblank = playing || round > 0 ? (i == dealer ? 1 : 0) : 0, Ready = withReady || ready[i] ? 1 : 0,
+                    Isblank = i == dealer ? 1 : 0, Ready = withReady || ready[i] ? 1 : 0,
                     Offon = u.Bot || u.Session != null ? 1 : 2, Allpoint = points[i], Nowhu = hus[i],
                 };
             }
@@ -229,7 +230,9 @@ namespace GameServer
             OnTable(seat, card, true);
         }
 
-        /// <summary>Offers peng and chi of the card on the table to the people who hold the cards.</summary>
+        /// <summary>Melds the card on the table where a hand must take it (the flipper's two or three
+        /// copies make a wei or a ti, another player's three a pao); else offers peng and chi of it to
+        /// the people who hold the cards.</summary>
         void OnTable(int owner, int card, bool flipped)
         {
             tableCard = card;
@@ -238,9 +241,17 @@ namespace GameServer
             offers.Clear();
             for (int i = 0; i < 3; i++)
             {
+                int held = hands[i].Count(c => c == card);
+                int meld = i != owner ? (held == 3 ? Pao : 0) : !flipped ? 0 : held == 2 ? Wei : held == 3 ? Ti : 0;
+                if (Seats[i].Bot || meld == 0) continue;
+                Meld(i, meld, card, new List<IEnumerable<int>> { Enumerable.Repeat(card, held + 1) });
+                return;
+            }
+            for (int i = 0; i < 3; i++)
+            {
                 if (Seats[i].Bot || (i == owner && !flipped)) continue;
                 var offer = new TipChiPengHuResponse { Result = Ok(), Playid = Seats[owner].Id };
-                if (hands[i].Count(c => c == card) >= 2) offer.Pengpai = card;
+                if (hands[i].Count(c => c == card) == 2) offer.Pengpai = card;
                 offer.Chipailist.Add(ChiSets(hands[i], card));
                 if (offer.Chipailist.Count > 0) offer.Chipai = card;
                 if (offer.Pengpai > 0 || offer.Chipai > 0) offers[i] = offer;
@@ -313,7 +324,8 @@ namespace GameServer
         }
 
         /// <summary>The typed command: the next card flipped from the wall is this one, taken from the
-        /// wall or else from a stand-in player's hand, which gets the wall's next card for it.</summary>
+        /// wall or else from a stand-in player's hand, which gets the wall's last card for it (so
+        /// the cards steered before stay on top).</summary>
         public void FlipNext(int card)
         {
             if (wall.Count == 0) return;
@@ -321,8 +333,9 @@ namespace GameServer
             for (int i = 0; i < 3; i++)
             {
                 if (!Seats[i].Bot || !hands[i].Remove(card)) continue;
-                hands[i].Add(wall[0]);
-                wall[0] = card;
+                hands[i].Add(wall[wall.Count - 1]);
+                wall.RemoveAt(wall.Count - 1);
+                wall.Insert(0, card);
                 return;
             }
         }
@@ -339,14 +352,12 @@ namespace GameServer
             }
             foreach (var other in offers.Keys.ToList()) To(other, 312, new TipCloseResponse { Result = Ok() });
             offers.Clear();
-            var resp = new DealPaiResponse { Result = Ok(), Playerid = Seats[seat].Id, Cmdtype = type, Pai = tableCard };
             int card = tableCard;
-            tableOwner = -1;
             if (type == Hu)
             {
-                hus[seat] += 10;
-                resp.Hunum = resp.Showhunum = hus[seat];
-                ToAll(306, resp);
+                tableOwner = -1;
+                hus[seat] += HuNum;
+                ToAll(306, new DealPaiResponse { Result = Ok(), Playerid = Seats[seat].Id, Cmdtype = type, Pai = card, Hunum = hus[seat], Showhunum = hus[seat] });
                 EndRound(seat);
                 return;
             }
@@ -360,7 +371,15 @@ namespace GameServer
                 if (parent != null) sets.Add(parent.Pais);
                 sets.Add(chosen.Pais);
             }
-            // The first set holds the card on the table; every other card comes from the hand.
+            Meld(seat, type, card, sets);
+        }
+
+        /// <summary>Lays the sets on the seat's desk and gives it the turn. The first set holds the
+        /// card on the table; every other card comes from the hand.</summary>
+        void Meld(int seat, int type, int card, List<IEnumerable<int>> sets)
+        {
+            tableOwner = -1;
+            var resp = new DealPaiResponse { Result = Ok(), Playerid = Seats[seat].Id, Cmdtype = type, Pai = card };
             foreach (var set in sets)
             {
                 var fromHand = set.ToList();
@@ -408,7 +427,7 @@ namespace GameServer
             for (int i = 0; i < 3; i++)
             {
                 var u = Seats[i];
-                var bo = new BalanceOneBO { Playerid = u.Id, Head = u.Head, Nick = u.Name, Hunum = hus[i], Point = i == winner ? 10 : winner >= 0 ? -5 : 0, Totalpoint = points[i] };
+                var bo = new BalanceOneBO { Playerid = u.Id, Head = u.Head, Nick = u.Name, Hunum = i == winner ? HuNum : 0, Point = i == winner ? 10 : winner >= 0 ? -5 : 0, Totalpoint = points[i] };
                 bo.Pailist.Add(melds[i]);
                 bo.Hadpais.Add(hands[i]);
                 result.Balans.Add(bo);
@@ -416,16 +435,18 @@ namespace GameServer
             }
             ToAll(307, result);
             if (winner >= 0) dealer = winner;
-            if (round >= RoundCount) EndMatch();
+            if (round >= RoundCount) EndMatch(false);
         }
 
-        void EndMatch()
+        /// <summary>Ends the match: the final result goes out, unless the room was dismissed (its
+        /// players have left it), and everyone keeps the record.</summary>
+        void EndMatch(bool dismissed)
         {
             Over = true;
             var all = new BalanceAllResponse { Result = Ok() };
             for (int i = 0; i < 3; i++)
                 all.Balans.Add(new BalanceAllBO { Playerid = Seats[i].Id, Head = Seats[i].Head, Nick = Seats[i].Name, Point = points[i], Hunum = hus[i], Zimonum = wins[i] });
-            ToAll(308, all);
+            if (!dismissed) ToAll(308, all);
             var details = Enumerable.Range(0, 3).Select(i => new Dictionary<string, object> { { "playName", Seats[i].Name }, { "point", points[i] } }).ToList();
             foreach (var u in Seats)
             {
@@ -475,7 +496,7 @@ namespace GameServer
                 ToAll(205, LeaveResponse(2, applicant));
                 vote = -1;
                 playing = false;
-                EndMatch();
+                EndMatch(true);
             }
             else ToAll(205, LeaveResponse(1, applicant));
         }

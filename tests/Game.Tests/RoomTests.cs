@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -45,16 +46,32 @@ public class RoomTests
     }
 
     [Fact]
-    public void ACreatedRoomShowsItsNumberRulesRoundAndMySeat()
+    public void ACreatedRoomShowsItsNumberRulesRoundAndMySeatAndInvitesWithThem()
     {
         using (var client = LobbyTests.SignedIn("Pia"))
         {
-            CreateRoom(client);
+            string roomId = CreateRoom(client);
             var table = client.ShowWhen("txtName \"Pia\"", "Game.psd");
             Assert.Matches("txtRound \"局数[:：]1/16\"", table);
             Assert.Contains("txtType \"不强制胡牌\"", table);
             Assert.Contains("txtOverType \"无垛自摸\"", table);
-            Assert.Contains("btnInvit button", table);
+            client.Type("click btnInvit");
+
+            AskToLeave(client);
+            client.ShowWhen("btnCreatGame", "MainEnter.psd");
+            client.Type("click MainEnter.psd/content/GameGroup/btnCreatGame");
+            client.ShowWhen("btnCreateGame", "CreatGame.psd");
+            client.Type("click CreatGame.psd/content/text/togRound8");
+            client.Type("click CreatGame.psd/content/text/togTypeF");
+            client.Type("click CreatGame.psd/content/text/togTypeHuShi");
+            client.Type("click CreatGame.psd/content/btnCreateGame");
+            string secondId = Regex.Match(client.ShowWhen("txtRoomId", "Game.psd"), "txtRoomId \"游戏号:(\\d{6})\"").Groups[1].Value;
+            client.Type("click btnInvit");
+
+            var shared = File.ReadAllLines(Path.Combine(client.DataFolder, "share.txt"));
+            Assert.StartsWith("room " + roomId + " 16局 无垛自摸 不强制胡牌 [Pia]  一缺二", shared[0]);
+            Assert.StartsWith("room " + secondId + " 8局 翻垛", shared[1]);
+            Assert.Contains(" 强制胡牌 [Pia]  一缺二", shared[1]);
         }
     }
 
@@ -100,6 +117,11 @@ public class RoomTests
             third.Type("click DismissDailog.psd/content/objAgree/btnAgree");
             foreach (var player in new[] { creator, second, third })
                 player.ShowWhen("btnCreatGame", "MainEnter.psd");
+
+            CreateRoom(creator);
+            creator.Type("wait 1");
+            Assert.DoesNotContain("GameResult.psd", creator.Type("show"));
+            Assert.Contains("txtName \"Sam\"", creator.Type("show Game.psd"));
         }
     }
 

@@ -44,19 +44,43 @@ public class TableTests : IDisposable
         return hand;
     }
 
+    static readonly int[] Kinds = Enumerable.Range(1, 10).Concat(Enumerable.Range(101, 10)).ToArray();
+
+    /// <summary>The cards no copy of which the hand holds.</summary>
+    static IEnumerable<int> Lacking(List<(int column, int card)> hand) { return Kinds.Where(c => hand.All(h => h.card != c)); }
+
+    /// <summary>The runs of three holding the card whose other two cards the hand holds.</summary>
+    static List<int[]> ChiSets(List<(int column, int card)> hand, int card)
+    {
+        return Enumerable.Range(card - 2, 3).Select(s => new[] { s, s + 1, s + 2 })
+            .Where(set => set.All(c => c % 100 >= 1 && c % 100 <= 10 && c / 100 == card / 100) && set.All(c => c == card || hand.Any(h => h.card == c)))
+            .ToList();
+    }
+
+    /// <summary>Waits for the deal (as its dealer) and the local player's turn. The fourth copy of
+    /// each card the hand holds three times goes into the wall under two flips of cards the hand
+    /// lacks, so no one else puts it on the table (a pao) or flips it in a test's first turns.</summary>
+    List<(int column, int card)> MyTurn()
+    {
+        client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count == 21, "Deck");
+        client.ShowWhen("dragTipGroup", "Game.psd");
+        var hand = Hand();
+        foreach (var three in hand.GroupBy(h => h.card).Where(g => g.Count() == 3)) App.Server.Type("flip " + three.Key);
+        foreach (int card in Lacking(hand).Take(2).Reverse()) App.Server.Type("flip " + card);
+        return hand;
+    }
+
     /// <summary>Deals a quick game (the creator deals) and waits for the local player's turn.</summary>
     List<(int column, int card)> DealtAndMyTurn()
     {
         RoomTests.QuickPlay(client);
-        client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count == 21, "Deck");
-        client.ShowWhen("dragTipGroup", "Game.psd");
-        return Hand();
+        return MyTurn();
     }
 
-    /// <summary>Plays the first card of a column whose first card isn't the one kept.</summary>
-    int PlayAnyBut(List<(int column, int card)> hand, int kept)
+    /// <summary>Plays the first card of a column whose first card isn't one of those kept.</summary>
+    int PlayAnyBut(List<(int column, int card)> hand, params int[] kept)
     {
-        var first = hand.GroupBy(h => h.column).Select(g => g.First()).First(h => h.card != kept);
+        var first = hand.GroupBy(h => h.column).Select(g => g.First()).First(h => !kept.Contains(h.card));
         client.Type("drag column" + first.column + "/cards/HandCard 0 400");
         return first.card;
     }
@@ -81,6 +105,7 @@ public class TableTests : IDisposable
         int played = PlayAnyBut(hand, 0);
         var table = client.ShowWhen("txtDeckCount \"18\"", "Game.psd");
         Assert.Contains("GetCard", table);
+        Assert.Contains("spDeckCard", table);
         Assert.Contains(DeskSprite(played), client.ShowWhen("TrashCard", "MyTrashGrid"));
         Assert.Equal(20, Hand().Count);
         Assert.DoesNotContain("dragTipGroup", client.Type("show Game.psd"));
@@ -111,6 +136,9 @@ public class TableTests : IDisposable
         App.Server.Type("flip " + pengCard);
         PlayAnyBut(hand, pengCard);
         int card = OfferedCard("opt_peng_n");
+        // A second drag before my next turn goes back into the hand.
+        PlayAnyBut(Hand(), pengCard);
+        client.Type("wait 1");
         client.Type("click opt_peng_n");
         var desk = client.ShowWhen(shown => Regex.Matches(shown, "DeskCard").Count == 3, "MyDeskGrid");
         Assert.Equal(3, Regex.Matches(desk, "sprite=" + DeskSprite(card)).Count);
@@ -121,19 +149,45 @@ public class TableTests : IDisposable
     [Fact]
     public void ChiOpensThePickerAndMeldsTheChosenSet()
     {
+        // A card the hand lacks and can chi in two sets, dealt again until the hand has one.
         var hand = DealtAndMyTurn();
-        var ids = hand.Select(h => h.card).ToList();
-        int chiCard = Enumerable.Range(1, 10).Concat(Enumerable.Range(101, 10))
-            .First(c => c % 100 <= 8 && ids.Contains(c + 1) && ids.Contains(c + 2) && !ids.Contains(c));
+        int chiCard;
+        while ((chiCard = Lacking(hand).FirstOrDefault(c => ChiSets(hand, c).Count >= 2)) == 0)
+        {
+            RoomTests.AskToLeave(client);
+            client.ShowWhen("btnCreatGame", "MainEnter.psd");
+            hand = DealtAndMyTurn();
+        }
+        var second = ChiSets(hand, chiCard)[1];
         App.Server.Type("flip " + chiCard);
-        PlayAnyBut(hand, 0);
-        int card = OfferedCard("opt_chi_n");
+        PlayAnyBut(hand, ChiSets(hand, chiCard).SelectMany(set => set).ToArray());
+        OfferedCard("opt_chi_n");
         client.Type("click opt_chi_n");
         client.ShowWhen("ChiSelectGroupGrid", "ChiSelectGroup");
-        client.Type("click ChiSelectGroup/ChiSelectPanel/table/ChiSelectGroupGrid");
+        client.Type("click ChiSelectGroup/ChiSelectPanel/table/ChiSelectGroupGrid#2");
         var desk = client.ShowWhen(shown => Regex.Matches(shown, "DeskCard").Count == 3, "MyDeskGrid");
-        Assert.Contains(DeskSprite(card), desk);
+        Assert.All(second, c => Assert.Contains(DeskSprite(c), desk));
         Assert.DoesNotContain("ChiSelectPanel", client.Type("show Game.psd"));
+    }
+
+    [Fact]
+    public void MyOwnFlipOfACardMyHandHoldsTwiceMeldsAsWei()
+    {
+        var hand = DealtAndMyTurn();
+        int weiCard = hand.GroupBy(h => h.card).First(g => g.Count() == 2).Key;
+        // The next player flips a card the hand lacks, the player after plays, then I flip the wei card.
+        App.Server.Type("flip " + weiCard);
+        App.Server.Type("flip " + Lacking(hand).First());
+        PlayAnyBut(hand, weiCard);
+        var desk = client.ShowWhen(shown =>
+        {
+            if (shown.Contains("opt_guo button")) client.Type("click opt_guo");
+            return Regex.Matches(shown, "DeskCard").Count == 3;
+        }, "Game.psd");
+        Assert.Equal(2, Regex.Matches(desk, "sprite=card_black_small").Count);
+        Assert.Contains("sprite=" + DeskSprite(weiCard), desk);
+        client.ShowWhen("dragTipGroup", "Game.psd");
+        Assert.Equal(18, Hand().Count);
     }
 
     [Fact]
@@ -179,16 +233,16 @@ public class TableTests : IDisposable
     }
 
     [Fact]
-    public void ReadyingAfterARoundDealsTheNextOne()
+    public void ReadyingAfterARoundDealsTheNextOneWithItsOwnResult()
     {
         RoomTests.CreateRoom(client);
-        client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count == 21, "Deck");
-        client.ShowWhen("dragTipGroup", "Game.psd");
+        MyTurn();
         WinAndShowTheResult();
         client.Type("click MatchResult.psd/content/btnReplay");
-        var table = client.ShowWhen("txtRound \"局数：2/16\"", "Game.psd");
+        client.ShowWhen("txtRound \"局数：2/16\"", "Game.psd");
         Assert.DoesNotContain("MatchResult", client.Type("show"));
-        client.ShowWhen(shown => Regex.Matches(shown, "HandCard").Count >= 20, "Deck");
+        MyTurn();
         Assert.Empty(Regex.Matches(client.Type("show MyTrashGrid"), "TrashCard"));
+        Assert.Contains("inputHu \"10\"", WinAndShowTheResult());
     }
 }
