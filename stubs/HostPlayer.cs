@@ -10,8 +10,8 @@
 //   type path text         text into a UIInput
 //   wait seconds           let the frames run
 //   quit
-// A path is an object's name or the end of its '/'-path among the visible objects; PATH#N names the
-// N-th visible object that matches, counted from 1 in scene order (PATH is PATH#1). Each command is
+// A path is an object's name or the end of its '/'-path among the visible objects; path#n names the
+// n-th visible object that matches, counted from 1 in scene order (path is path#1). Each command is
 // answered by a line "done <command>" (or "error <command>: why"). Options: --data FOLDER (this
 // client's data folder) and --set KEY=VALUE (a PlayerPrefs value set before the start).
 using System;
