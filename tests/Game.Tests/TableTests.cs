@@ -158,15 +158,15 @@ public class TableTests : IDisposable
             client.ShowWhen("btnCreatGame", "MainEnter.psd");
             hand = DealtAndMyTurn();
         }
-        var second = ChiSets(hand, chiCard)[1];
+        var sets = ChiSets(hand, chiCard);
         App.Server.Type("flip " + chiCard);
-        PlayAnyBut(hand, ChiSets(hand, chiCard).SelectMany(set => set).ToArray());
+        PlayAnyBut(hand, sets.SelectMany(set => set).ToArray());
         OfferedCard("opt_chi_n");
         client.Type("click opt_chi_n");
         client.ShowWhen("ChiSelectGroupGrid", "ChiSelectGroup");
         client.Type("click ChiSelectGroup/ChiSelectPanel/table/ChiSelectGroupGrid#2");
         var desk = client.ShowWhen(shown => Regex.Matches(shown, "DeskCard").Count == 3, "MyDeskGrid");
-        Assert.All(second, c => Assert.Contains(DeskSprite(c), desk));
+        Assert.All(sets[1], c => Assert.Contains(DeskSprite(c), desk));
         Assert.DoesNotContain("ChiSelectPanel", client.Type("show Game.psd"));
     }
 
