@@ -154,8 +154,11 @@ public class ActionManager : Singleton<ActionManager> {
 		if(GameUtil.IsShowLog) GameUtil.LogError(this + "-------------------------GamePanel Ready Start Action--------------------------");
 
 		isEnableAction = isEnable;
-		// Flushes whatever queued up before the screen was ready, starting with the oldest entry.
-		fireNewAction();
+		// Flushes whatever queued up before the screen was ready, starting with the oldest entry,
+		// unless actions are disabled or one is still playing.
+		if(isEnable && (curActiveAction == null || curActiveAction.isActionOver)) {
+			fireNewAction();
+		}
 	}
 	
 	/// <summary>

@@ -247,17 +247,14 @@ public class CardArranger : Singleton<CardArranger>
         }
         //返回
         List<int[]> result = new List<int[]>();
-        // One array per ID from 1 to groupId. Cards appear in handleCards' last sort order, which
-        // is ascending. Cards still at group 0 are left out.
+        // One array per ID from 1 to groupId, in the order sorted within the group above. Cards
+        // still at group 0 are left out.
         for (int i = 1; i <= groupId; i++)
         {
             List<int> group = new List<int>();
-            for (int j = 0; j < handleCards.Count; j++)
+            for (int j = 0; j < handleCardsDict[i].Count; j++)
             {
-                if (handleCards[j].groupId == i)
-                {
-                    group.Add(handleCards[j].cardId);
-                }
+                group.Add(handleCardsDict[i][j].cardId);
             }
             result.Add(group.ToArray());
         }

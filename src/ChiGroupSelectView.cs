@@ -46,6 +46,7 @@ public class ChiGroupSelectView : MonoBehaviour
         curParentIndex = parentIndex;
         chiPaiGroupList = chipailist;
         curChiPai = pai;
+        OnCancelCallBack = onCancel;
 
         for (int i = 0, len = chipailist.Count; i < len; ++i)
         {

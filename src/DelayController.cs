@@ -30,7 +30,7 @@ public class DelayController : MonoBehaviour
 
             if (isInactiveOBJ)
             {
-
+                gameObject.SetActive(false);
             }
             else if (isDespawnOBJ)
             {

@@ -399,11 +399,13 @@ public class GameManager : Singleton<GameManager>
     }
 
     /// <summary>
-    /// Plays a card from one of three seats. The card scales from (0.2, 0.5) to full size over
-    /// 0.2s, and ACTION_OVER is sent after 0.7s.
+    /// Plays a card from one of three seats; it becomes the card to follow. The card scales from
+    /// (0.2, 0.5) to full size over 0.2s, and ACTION_OVER is sent after 0.7s.
     /// </summary>
     public void ActionChuPai(long Playerid, int Pai)
     {
+        //跟牌
+        CurCardCount = Pai;
         //出牌
         PlayerInfo info = RoomManager.Instance.GetPlayerInfoByID(Playerid);
 

@@ -56,6 +56,11 @@ public class HeadTextureLoader : MonoBehaviour
         {
             new HTTPRequest(new Uri(url), (request, response) =>
             {
+                // A failed download keeps the default head and caches nothing.
+                if (response == null || response.StatusCode != 200)
+                {
+                    return;
+                }
                 if (loadedTexture == null)
                 {
                     Transform tform = GameUtil.GetGameObjectFromPool("HeadTexture", gameObject.transform.parent.transform);

@@ -28,7 +28,12 @@ public class LogHelper : MonoBehaviour
         if (GameUtil.IsShowLog) GameUtil.LogError("LogHelper strPath: " + strPath);
 
 
-        // Every Unity log message from here on is written by OnLog.
+        // Every Unity log message from here on, while enabled, is written by OnLog.
+        Application.RegisterLogCallback(OnLog);
+    }
+
+    void OnEnable()
+    {
         Application.RegisterLogCallback(OnLog);
     }
 
@@ -60,6 +65,7 @@ public class LogHelper : MonoBehaviour
 
     void OnDisable()
     {
+        Application.RegisterLogCallback(null);
         if (FileWriter != null)
         {
             FileWriter.Close();

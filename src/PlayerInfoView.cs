@@ -24,7 +24,10 @@ public class PlayerInfoView : MonoBehaviour
 
     void Start()
     {
-        init();
+        if (!isInited)
+        {
+            init();
+        }
         updateInfo();
     }
 	

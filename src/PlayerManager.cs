@@ -256,6 +256,11 @@ public class PlayerManager : Singleton< PlayerManager> {
     }
 
     private void OnGetPlayerInfoBack (HTTPRequest req, HTTPResponse resp){
+        // No response or a failed status is a login error; its body may not be JSON.
+        if (resp == null || resp.StatusCode != 200) {
+            EventManager.instance.DispatchEvent (PlayerManager.Instance, LOGIN_ERROR);
+            return;
+        }
         if(GameUtil.IsShowLog)GameUtil.LogError(" OnGetPlayerInfoBack    Resp data : " + resp.DataAsText);
         JsonData playerData = JsonMapper.ToObject (new JsonReader (resp.DataAsText));
         if (resp.StatusCode == 200 && playerData["status"].ToString () == "1") {

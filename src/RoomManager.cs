@@ -701,6 +701,9 @@ public class RoomManager : Singleton<RoomManager>
         // Passes leaveRoomResp along, which is null if the exit came from GAME_OVER without a
         // prior vote.
         EventManager.instance.DispatchEvent(RoomManager.Instance, LeaveRoom205Command.code.ToString(), new object[] { leaveRoomResp });
+        // The vote and the room ID end with this game.
+        leaveRoomResp = null;
+        curJoinRoomID = string.Empty;
 
         // Zeroing both times keeps IsOffline false until the next connect sets them again.
         lastHearBeatReqTime = lastHearBeatRespTime =0f;

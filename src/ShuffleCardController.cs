@@ -87,8 +87,8 @@ public class ShuffleCardController : Singleton<ShuffleCardController>
 
 	CardData lastCardData;
     /// <summary>
-    /// Places the card held back during dealing directly into its column without a tween; groupId
-    /// is the last group number produced by Init.
+    /// Places the card held back during dealing directly into its own group's column without a
+    /// tween.
     /// </summary>
     public Transform AddLastCard(int cardId,out UIGrid grid)
     {
@@ -105,9 +105,9 @@ public class ShuffleCardController : Singleton<ShuffleCardController>
 		int newId = cardId > 100 ? (cardId-100) : cardId ;
 		
         // Columns sit 86 units apart and each existing card in the column lifts the new one by 80.
-        cardTransform.localPosition = new Vector3((groupId - 6) * 86+18, -420 + cardGroups[groupId - 1].cardsArr.Length * 80, 0);
-        sCardView.gameObject.transform.parent = cardGroups[groupId - 1].cardGrid.gameObject.transform;
-        grid = cardGroups[groupId - 1].cardGrid;
+        cardTransform.localPosition = new Vector3((cardData.groupId - 6) * 86+18, -420 + cardGroups[cardData.groupId - 1].cardsArr.Length * 80, 0);
+        sCardView.gameObject.transform.parent = cardGroups[cardData.groupId - 1].cardGrid.gameObject.transform;
+        grid = cardGroups[cardData.groupId - 1].cardGrid;
         return cardTransform;
     }
 
@@ -324,9 +324,9 @@ public class ShuffleCardController : Singleton<ShuffleCardController>
 
        
 
-        // Deals round by round: first card of every group, then the second, up to the fourth, so
-        // columns fill evenly.
-        for (int j = 1, jLen = 5; j < jLen; j++)
+        // Deals round by round: first card of every group, then the second, and so on until every
+        // card is queued, so columns fill evenly.
+        for (int j = 1, jLen = cardsPile.Count + 1; j < jLen; j++)
         {
             for (int i = 0, len = groupId + 1; i < len; ++i)
             {

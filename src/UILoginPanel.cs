@@ -32,6 +32,17 @@ public class UILoginPanel : MonoBehaviour
         UIEventListener.Get(btnWechatLogin.gameObject).onClick = OnbtnWechatLoginButtonClick;
     }
 
+    void OnDestroy()
+    {
+        EventManager.instance.RemoveEventListener(SocketManager.instance, "SOCKET_CONNECT", OnSocketConnected);
+        EventManager.instance.RemoveEventListener(
+            Singleton<RoomManager>.Instance, CreateGame203Command.code.ToString(), OnCreateComp
+        );
+        EventManager.instance.RemoveEventListener(
+            Singleton<RoomManager>.Instance, JoinRoom204Command.code.ToString(), OnJoinComp
+        );
+    }
+
     void OnSocketConnected(params object[] args)
     {
         inputRoomId.value = string.Empty;

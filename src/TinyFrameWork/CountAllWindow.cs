@@ -186,15 +186,15 @@ namespace TinyFrameWork
                 }
             }
 
-            // The fixed 3 assumes three players. If the count is not 3, adding the entries with
-            // higher points gives the full list length, so with three players the second branch
-            // always returns "2" and "3" is reached only when the list length differs from 3.
+            // The fixed 3 assumes three players. Otherwise the entries with higher points are
+            // counted: exactly one gives "2", more give "3".
             if (countType == 3)
             {
                 return "1";
             }
             else
             {
+                countType = 0;
                 for (int i = 0; i < respData.Balans.Count; i++)
                 {
                     if (point < respData.Balans[i].Point)
@@ -203,7 +203,7 @@ namespace TinyFrameWork
                     }
                 }
 
-                if (countType == 3)
+                if (countType == 1)
                     return "2";
                 else
                     return "3";

@@ -379,9 +379,8 @@ namespace TinyFrameWork
             }
             for (int i = 0; i < respData.Balans.Count; i++)
             {
-                // The second pass skips only the entry sitting at index 0. If more than one entry
-                // has Hunum above 0, the ones after the first are added twice.
-                if (playerBalanceDataList.Count == 0 || (playerBalanceDataList.Count > 0 && respData.Balans[i] != playerBalanceDataList[0]))
+                // The second pass adds the entries the first pass did not.
+                if (!playerBalanceDataList.Contains(respData.Balans[i]))
                 {
                     playerBalanceDataList.Add(respData.Balans[i]);
                 }

@@ -46,17 +46,20 @@ namespace TinyFrameWork
             // Each pair shares a group number, so turning one on turns its partner off.
             psdView.togLangP.group = 1;
             psdView.togLangH.group = 1;
-            // Only the first toggle of each pair gets the stored state; its partner shows the
-            // opposite through the group.
+            // The first toggle of each pair gets the stored state and its partner the opposite,
+            // so one of the pair starts on.
             psdView.togLangP.startsActive = Singleton<SoundManager>.Instance.IsTalkPTOpen();
+            psdView.togLangH.startsActive = !psdView.togLangP.startsActive;
 
             psdView.togSoundBgOn.group = 2;
             psdView.togSoundBgOf.group = 2;
             psdView.togSoundBgOn.startsActive = Singleton<SoundManager>.Instance.IsMusicBGOpen();
+            psdView.togSoundBgOf.startsActive = !psdView.togSoundBgOn.startsActive;
 
             psdView.togSoundEfOn.group = 3;
             psdView.togSoundEfOf.group = 3;
             psdView.togSoundEfOn.startsActive = Singleton<SoundManager>.Instance.IsMusicEffectOpen();
+            psdView.togSoundEfOf.startsActive = !psdView.togSoundEfOn.startsActive;
 
             psdView.btnBackClicked = (GameObject obj) =>
             {

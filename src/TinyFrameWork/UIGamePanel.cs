@@ -779,12 +779,16 @@ namespace TinyFrameWork
         }
 
         /// <summary>
-        /// This assumes the seat has a player. Otherwise Playerid is read from null. A player
-        /// missing from plays returns null.
+        /// An empty seat, or a player missing from plays, returns null.
         /// </summary>
         private PlayerInfo GetPlayerInfo(int seatIndex, RepeatedField<PlayerInfo> plays)
         {
-            var playerId = Singleton<RoomManager>.Instance.GetPlayerInfoBySeat(seatIndex).Playerid;
+            PlayerInfo seatPlayer = Singleton<RoomManager>.Instance.GetPlayerInfoBySeat(seatIndex);
+            if (seatPlayer == null)
+            {
+                return null;
+            }
+            var playerId = seatPlayer.Playerid;
             for (int i = 0; i < plays.Count; i++)
             {
                 if (plays[i].Playerid == playerId)
@@ -1035,9 +1039,13 @@ namespace TinyFrameWork
                         || response.Cmdtype == ActionData.PAO || response.Cmdtype == ActionData.SHUANGLONGQIANZHU)
                     {
 
-                        // Any desk card with the same id counts as a match, and the new card joins
-                        // that card's group instead of starting a new one.
-                        destinationCardGroup = FindDeskPengWeiGroupByCardId(response.Pai, myDeskGrid.gameObject);
+                        // For PAO, TI and SHUANGLONGQIANZHU, any desk card with the same id counts
+                        // as a match, and the new card joins that card's group instead of starting
+                        // a new one. PENG and WEI always start a new group.
+                        if (response.Cmdtype != ActionData.PENG && response.Cmdtype != ActionData.WEI)
+                        {
+                            destinationCardGroup = FindDeskPengWeiGroupByCardId(response.Pai, myDeskGrid.gameObject);
+                        }
 
                         if (destinationCardGroup == null)
                         {

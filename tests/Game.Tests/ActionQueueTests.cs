@@ -41,10 +41,14 @@ public class ActionQueueTests
         Listen(309, 304);
         Receive(309, new WhoChuPaiResponse { ChuPlayer = 7 });
         Receive(304, new ChuPaiResponse { Playerid = 7, Pai = 3 });
+        ActionManager.Instance.SetEnableAction(false);
         Assert.Empty(played);
 
         ActionManager.Instance.SetEnableAction(true);
         Assert.Equal(new[] { "309:{ \"chuPlayer\": \"7\" }" }, played);
+        // The table shown again while an action plays starts no second one.
+        ActionManager.Instance.SetEnableAction(true);
+        Assert.Single(played);
         Receive(309, new WhoChuPaiResponse { ChuPlayer = 8 });
         Assert.Single(played);
         ActionOver();

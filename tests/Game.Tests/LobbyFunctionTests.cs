@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Threading;
+using UnityEngine;
 using Xunit;
 
 /// <summary>The lobby's functions, as a user runs them from the lobby of a signed-in client.</summary>
@@ -160,5 +162,17 @@ public class LobbyFunctionTests
             again.Type("click MainBGContent.psd/btnSetting");
             Assert.Contains("togColorR [x]", again.ShowWhen("togMusic", "GameSetting.psd"));
         }
+
+        // The background music follows its own setting, with the sound effects off.
+        World.Fresh();
+        PlayerPrefs.SetInt("IsMusicEffectEnable", 0);
+        var scene = UnityEngine.Object.Instantiate(Resources.Load("Start") as GameObject);
+        World.Frames(1);
+        var music = scene.GetComponentInChildren<AudioSource>();
+        Assert.Equal(0.05f, music.volume);
+        scene.GetComponentInChildren<SoundManager>().StopMusicBG();
+        float pausedAt = music.time;
+        Thread.Sleep(20);
+        Assert.Equal(pausedAt, music.time);
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using UnityEngine;
 using Xunit;
 
 /// <summary>The start, signing in, and the lobby it opens, as a user runs them.</summary>
@@ -51,6 +52,10 @@ public class LobbyTests
             refused.Type("wait 0.5");
             Assert.DoesNotContain("uuid=", File.ReadAllText(Path.Combine(refused.DataFolder, "PlayerPrefs.txt")));
         }
+
+        // With no server to answer, the sign-in is offered again.
+        using (var unanswered = App.Client(null, "uuid=nobody", "URL=http://127.0.0.1:9/"))
+            unanswered.ShowWhen("btnWeChatLogin button", "StartPage.psd");
     }
 
     [Fact]
@@ -99,5 +104,13 @@ public class LobbyTests
             again.Type("wait 1.5");
             Assert.DoesNotContain("MainEnter", again.Type("show"));
         }
+
+        // Another account signed in after a logout in the same session is the one asked for.
+        World.Fresh(typeof(PlayerManager));
+        PlayerPrefs.SetString("uuid", "first");
+        Assert.Equal("first", PlayerManager.Instance.UUID);
+        PlayerManager.Instance.Clean();
+        PlayerPrefs.SetString("uuid", "second");
+        Assert.Equal("second", PlayerManager.Instance.UUID);
     }
 }

@@ -23,6 +23,8 @@ public class RulesTests
         Assert.Equal(new[] { 1, 2, 3 }, groups[3]);
         Assert.Equal(18, groups.Sum(g => g.Length));
         Assert.All(groups, g => Assert.InRange(g.Length, 1, 4));
+        // A pair and a smaller card come back pair first.
+        Assert.Equal(new[] { 3, 3, 1 }, Singleton<CardArranger>.Instance.Sort(new List<int> { 1, 3, 3 })[0]);
     }
 
     [Fact]

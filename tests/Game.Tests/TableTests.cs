@@ -77,6 +77,14 @@ public class TableTests : IDisposable
         return MyTurn();
     }
 
+    /// <summary>Leaves the room and deals another quick game.</summary>
+    List<(int column, int card)> DealtAgain()
+    {
+        RoomTests.AskToLeave(client);
+        client.ShowWhen("btnCreatGame", "MainEnter.psd");
+        return DealtAndMyTurn();
+    }
+
     /// <summary>Plays the first card of a column whose first card isn't one of those kept.</summary>
     int PlayAnyBut(List<(int column, int card)> hand, params int[] kept)
     {
@@ -152,12 +160,7 @@ public class TableTests : IDisposable
         // A card the hand lacks and can chi in two sets, dealt again until the hand has one.
         var hand = DealtAndMyTurn();
         int chiCard;
-        while ((chiCard = Lacking(hand).FirstOrDefault(c => ChiSets(hand, c).Count >= 2)) == 0)
-        {
-            RoomTests.AskToLeave(client);
-            client.ShowWhen("btnCreatGame", "MainEnter.psd");
-            hand = DealtAndMyTurn();
-        }
+        while ((chiCard = Lacking(hand).FirstOrDefault(c => ChiSets(hand, c).Count >= 2)) == 0) hand = DealtAgain();
         var sets = ChiSets(hand, chiCard);
         App.Server.Type("flip " + chiCard);
         PlayAnyBut(hand, sets.SelectMany(set => set).ToArray());
@@ -168,6 +171,41 @@ public class TableTests : IDisposable
         var desk = client.ShowWhen(shown => Regex.Matches(shown, "DeskCard").Count == 3, "MyDeskGrid");
         Assert.All(sets[1], c => Assert.Contains(DeskSprite(c), desk));
         Assert.DoesNotContain("ChiSelectPanel", client.Type("show Game.psd"));
+    }
+
+    [Fact]
+    public void MyPengOrWeiOfACardInMyChiStartsItsOwnGroup()
+    {
+        // A hand holding one card three times and lacking a card it can chi with one of them,
+        // dealt again until it has one. The fourth copy comes up after the chi.
+        var hand = DealtAndMyTurn();
+        int three, chiCard;
+        while (true)
+        {
+            var threes = hand.GroupBy(h => h.card).Where(g => g.Count() == 3).Select(g => g.Key).ToList();
+            three = threes.Count == 1 ? threes[0] : 0;
+            chiCard = Lacking(hand).FirstOrDefault(c => ChiSets(hand, c).Any(set => set.Contains(three)));
+            if (chiCard > 0) break;
+            hand = DealtAgain();
+        }
+        var sets = ChiSets(hand, chiCard);
+        App.Server.Type("flip " + chiCard);
+        PlayAnyBut(hand, sets.SelectMany(set => set).ToArray());
+        OfferedCard("opt_chi_n");
+        client.Type("click opt_chi_n");
+        client.ShowWhen("ChiSelectGroupGrid", "ChiSelectGroup");
+        client.Type("click ChiSelectGroup/ChiSelectPanel/table/ChiSelectGroupGrid#" + (sets.FindIndex(set => set.Contains(three)) + 1));
+        client.ShowWhen(shown => Regex.Matches(shown, "DeskCard").Count == 3, "MyDeskGrid");
+        client.ShowWhen("dragTipGroup", "Game.psd");
+        PlayAnyBut(Hand(), three);
+        for (var end = DateTime.Now.AddSeconds(30); Hand().Any(h => h.card == three); client.Type("wait 0.2"))
+        {
+            Assert.True(DateTime.Now < end, "the two copies left in the hand were never melded");
+            var shown = client.Type("show Game.psd");
+            if (shown.Contains("opt_peng_n button") && OfferedCard("opt_peng_n") == three) client.Type("click opt_peng_n");
+            else if (shown.Contains("opt_guo button")) client.Type("click opt_guo");
+        }
+        client.ShowWhen(shown => Regex.Matches(shown, "DeskCard").Count == 6, "MyDeskGrid");
     }
 
     [Fact]
