@@ -146,6 +146,10 @@ public class PlayerManager : Singleton< PlayerManager> {
 
     void OnUpdatePlayerInfoBack(HTTPRequest originalRequest, HTTPResponse response)
     {
+        if (response == null)
+        {
+            return;
+        }
         if(GameUtil.IsShowLog)GameUtil.LogError("-----OnUpdatePlayerInfoBack---------: " + response.DataAsText);
         JsonData playerData = JsonMapper.ToObject(new JsonReader(response.DataAsText));
         if (response.StatusCode == 200 && playerData["status"].ToString() == "1")
@@ -182,6 +186,10 @@ public class PlayerManager : Singleton< PlayerManager> {
 
     void OnSendInvitCodeBack(HTTPRequest originalRequest, HTTPResponse response)
     {
+        if (response == null)
+        {
+            return;
+        }
         JsonData playerData = JsonMapper.ToObject(new JsonReader(response.DataAsText));
         if (response.StatusCode == 200 && playerData["status"].ToString() == "1")
         {
@@ -340,6 +348,9 @@ public class PlayerManager : Singleton< PlayerManager> {
     }
 
     private void OnGetGetHistoryMatchBack (HTTPRequest req, HTTPResponse resp){
+        if (resp == null) {
+            return;
+        }
         JsonData msgData = JsonMapper.ToObject (new JsonReader (resp.DataAsText));
         if (resp.StatusCode == 200 && msgData["status"].ToString () == "1") {
             EventManager.instance.DispatchEvent (PlayerManager.Instance, HISTORY_MATCH_BACK , msgData["data"]);
@@ -361,6 +372,9 @@ public class PlayerManager : Singleton< PlayerManager> {
     }
 
     private void OnGetGetSystemMSGBack (HTTPRequest req, HTTPResponse resp){
+        if (resp == null) {
+            return;
+        }
         if(GameUtil.IsShowLog)GameUtil.LogError(" OnGetGetSystemMSGBack    Resp data : " + resp.DataAsText);
         JsonData msgData = JsonMapper.ToObject (new JsonReader (resp.DataAsText));
         if (resp.StatusCode == 200 && msgData["status"].ToString () == "1") {
@@ -399,6 +413,9 @@ public class PlayerManager : Singleton< PlayerManager> {
     }
 
     private void OnGetUpdateVersionBack (HTTPRequest req, HTTPResponse resp){
+        if (resp == null) {
+            return;
+        }
         if(GameUtil.IsShowLog)GameUtil.LogError(" OnGetUpdateVersionBack    Resp data : " + resp.DataAsText);
         JsonData playerData = JsonMapper.ToObject (new JsonReader (resp.DataAsText));
         if (resp.StatusCode == 200 && playerData["status"].ToString () == "1") {
@@ -440,6 +457,9 @@ public class PlayerManager : Singleton< PlayerManager> {
     }
 
     private void OnGetUpdateCodeAssetBack (HTTPRequest req, HTTPResponse resp){
+        if (resp == null) {
+            return;
+        }
         if(GameUtil.IsShowLog)GameUtil.LogError("OnGetUpdateCodeAssetBack: " + resp.Data.Length);
         if (resp.StatusCode == 200) {
             byte[] b = resp.Data;

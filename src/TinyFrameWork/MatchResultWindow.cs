@@ -300,9 +300,8 @@ namespace TinyFrameWork
         }
 
         /// <summary>
-        /// Puts the first entry with Hunum above 0 at index 0, followed by every other entry in
-        /// server order, each once. Later Hunum&gt;0 entries are added in the first loop and again
-        /// in the second, so they appear twice. With none above 0, the list is Balans in order.
+        /// Puts the entries with Hunum above 0 first, followed by every other entry in server
+        /// order, each once. With none above 0, the list is Balans in order.
         /// </summary>
         private void SortBalanceList()
         {
@@ -315,7 +314,7 @@ namespace TinyFrameWork
 
             for (int i = 0; i < respData.Balans.Count; i++)
             {
-                if (playerBalanceDataList.Count == 0 || (playerBalanceDataList.Count > 0 && respData.Balans[i] != playerBalanceDataList[0]))
+                if (!playerBalanceDataList.Contains(respData.Balans[i]))
                 {
                     playerBalanceDataList.Add(respData.Balans[i]);
                 }
