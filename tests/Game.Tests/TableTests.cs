@@ -93,6 +93,19 @@ public class TableTests : IDisposable
         return first.card;
     }
 
+    /// <summary>Steers the card to the next flip, plays a card of none of the sets, chis the card
+    /// with the picker's given row and returns my desk once it holds the set.</summary>
+    string ChiTheNextFlip(List<(int column, int card)> hand, int chiCard, List<int[]> sets, int row)
+    {
+        App.Server.Type("flip " + chiCard);
+        PlayAnyBut(hand, sets.SelectMany(set => set).ToArray());
+        OfferedCard("opt_chi_n");
+        client.Type("click opt_chi_n");
+        client.ShowWhen("ChiSelectGroupGrid", "ChiSelectGroup");
+        client.Type("click ChiSelectGroup/ChiSelectPanel/table/ChiSelectGroupGrid#" + row);
+        return client.ShowWhen(shown => Regex.Matches(shown, "DeskCard").Count == 3, "MyDeskGrid");
+    }
+
     static string DeskSprite(int card) { return (card > 100 ? "b" : "s") + "_s_card" + card % 100; }
 
     /// <summary>The card on the table, once a claim is offered on it.</summary>
@@ -162,13 +175,7 @@ public class TableTests : IDisposable
         int chiCard;
         while ((chiCard = Lacking(hand).FirstOrDefault(c => ChiSets(hand, c).Count >= 2)) == 0) hand = DealtAgain();
         var sets = ChiSets(hand, chiCard);
-        App.Server.Type("flip " + chiCard);
-        PlayAnyBut(hand, sets.SelectMany(set => set).ToArray());
-        OfferedCard("opt_chi_n");
-        client.Type("click opt_chi_n");
-        client.ShowWhen("ChiSelectGroupGrid", "ChiSelectGroup");
-        client.Type("click ChiSelectGroup/ChiSelectPanel/table/ChiSelectGroupGrid#2");
-        var desk = client.ShowWhen(shown => Regex.Matches(shown, "DeskCard").Count == 3, "MyDeskGrid");
+        var desk = ChiTheNextFlip(hand, chiCard, sets, 2);
         Assert.All(sets[1], c => Assert.Contains(DeskSprite(c), desk));
         Assert.DoesNotContain("ChiSelectPanel", client.Type("show Game.psd"));
     }
@@ -189,13 +196,7 @@ public class TableTests : IDisposable
             hand = DealtAgain();
         }
         var sets = ChiSets(hand, chiCard);
-        App.Server.Type("flip " + chiCard);
-        PlayAnyBut(hand, sets.SelectMany(set => set).ToArray());
-        OfferedCard("opt_chi_n");
-        client.Type("click opt_chi_n");
-        client.ShowWhen("ChiSelectGroupGrid", "ChiSelectGroup");
-        client.Type("click ChiSelectGroup/ChiSelectPanel/table/ChiSelectGroupGrid#" + (sets.FindIndex(set => set.Contains(three)) + 1));
-        client.ShowWhen(shown => Regex.Matches(shown, "DeskCard").Count == 3, "MyDeskGrid");
+        ChiTheNextFlip(hand, chiCard, sets, sets.FindIndex(set => set.Contains(three)) + 1);
         client.ShowWhen("dragTipGroup", "Game.psd");
         PlayAnyBut(Hand(), three);
         for (var end = DateTime.Now.AddSeconds(30); Hand().Any(h => h.card == three); client.Type("wait 0.2"))
