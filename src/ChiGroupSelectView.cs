@@ -122,7 +122,7 @@ public class ChiGroupSelectView : MonoBehaviour
                     EventManager.instance.DispatchEvent(ActionManager.Instance, ActionData.ACTION_SELECTED_CHI);
 
                     //destroy all select panel
-                    ChiGroupSelectView[] arrChiGroupSelect = FindObjectsOfType<ChiGroupSelectView>() as ChiGroupSelectView[];
+                    ChiGroupSelectView[] arrChiGroupSelect = FindObjectsOfType<ChiGroupSelectView>();
                     for (int i = 0, len = arrChiGroupSelect.Length; i < len; i++)
                     {
                         Destroy(arrChiGroupSelect[i].gameObject);
@@ -255,7 +255,7 @@ public class ChiGroupSelectView : MonoBehaviour
         {
             if (!groupList[i].spLight.activeInHierarchy)
             {
-                ChiSelectCardView[] arrCardView = groupList[i].GetComponentsInChildren<ChiSelectCardView>() as ChiSelectCardView[];
+                ChiSelectCardView[] arrCardView = groupList[i].GetComponentsInChildren<ChiSelectCardView>();
                 // Holds up to three matched hand-entry positions, so a group is assumed to have at
                 // most three cards; -1 means not found.
                 int[] arrCurrentHandData = new int[] { -1, -1, -1 };

@@ -55,8 +55,6 @@ public class GameManager : Singleton<GameManager>
     public GetCardView CreateGetCardView(long playerId, int cardId, Transform parent)
     {
         Transform cardObj = GameUtil.InstantiateFromPool("GetCard", parent.gameObject, Vector3.zero);
-        GameObject card = cardObj.gameObject;
-        TweenPosition transTween = cardObj.gameObject.GetComponent<TweenPosition>();
         GetCardView cardView = cardObj.GetComponent<GetCardView>();
         cardView.SetCardView(playerId, cardId);
         return cardView;

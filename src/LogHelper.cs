@@ -58,8 +58,7 @@ public class LogHelper : MonoBehaviour
         {
             // A failed write is reported and dropped, so logging never throws back into Unity's
             // log call.
-            string erro = e.Message.ToString();
-            if (GameUtil.IsShowLog) GameUtil.LogError("LogHelper: " + erro);
+            if (GameUtil.IsShowLog) GameUtil.LogError("LogHelper: " + e.Message);
         }
     }
 

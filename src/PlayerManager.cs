@@ -256,8 +256,6 @@ public class PlayerManager : Singleton< PlayerManager> {
         HTTPRequest req = new HTTPRequest (new Uri (GameConfig.URL + "user/" + function), HTTPMethods.Post, OnGetPlayerInfoBack);
         foreach(KeyValuePair<string,string> item in message)
         {
-            string key = item.Key;
-            string value = item.Value;
             req.AddField (item.Key, item.Value);
         }
         req.Send ();
@@ -462,7 +460,6 @@ public class PlayerManager : Singleton< PlayerManager> {
         }
         if(GameUtil.IsShowLog)GameUtil.LogError("OnGetUpdateCodeAssetBack: " + resp.Data.Length);
         if (resp.StatusCode == 200) {
-            byte[] b = resp.Data;
             File.WriteAllBytes(Application.persistentDataPath + "/code.zip" , resp.Data);
         }
     }

@@ -132,7 +132,7 @@ public class RoomManager : Singleton<RoomManager>
     {
         get
         {
-            return playerInfosDict.Count; ;
+            return playerInfosDict.Count;
         }
     }
     /// <summary>

@@ -102,7 +102,6 @@ public class ShuffleCardController : Singleton<ShuffleCardController>
         sCardView.SetCardView(RoomManager.Instance.MyPlayerId, cardId);
         sCardView.cData = cardData;
 		
-		int newId = cardId > 100 ? (cardId-100) : cardId ;
 		
         // Columns sit 86 units apart and each existing card in the column lifts the new one by 80.
         cardTransform.localPosition = new Vector3((cardData.groupId - 6) * 86+18, -420 + cardGroups[cardData.groupId - 1].cardsArr.Length * 80, 0);
@@ -401,7 +400,6 @@ public class ShuffleCardController : Singleton<ShuffleCardController>
                 deltTime = 0;
                 CardData temp = myCards.Dequeue();
                 int cardId = temp.cardId;
-				int newId = cardId > 100 ? (cardId-100) : cardId ;
 				
                 Transform cardTransform = GameUtil.InstantiateFromPool("HandCard", pileView, Vector3.zero);
                 HandCardView sCardView = cardTransform.GetComponent<HandCardView>();
