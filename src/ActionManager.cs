@@ -116,7 +116,7 @@ public class ActionManager : Singleton<ActionManager> {
 	/// with the same response.
 	/// </summary>
 	private void OnAdd302CommandAction(object[] args) {
-		AddAction(302 , args[1]);
+		AddAction(FaPai302Command.code , args[1]);
 		AddAction(ActionData.LOCAL_ACTION_LAST_FA_PAI , args[1]);
 	}
 

@@ -114,9 +114,9 @@ public class ChiGroupSelectView : MonoBehaviour
                 else
                 {
                     // A group with no children is a leaf: the request carries the three-level path
-                    // from getChooseList with action value 2.
+                    // from getChooseList with the CHI action.
                     var actionCmd = CommandManager.Instance.GetCommand(DealPai306Command.code);
-                    actionCmd.Request((actionCmd as DealPai306Command).BuildRequestMessage(RoomManager.Instance.MyPlayerId,2, getChooseList(group.GroupIndex)));
+                    actionCmd.Request((actionCmd as DealPai306Command).BuildRequestMessage(RoomManager.Instance.MyPlayerId, ActionData.CHI, getChooseList(group.GroupIndex)));
 
                     EventManager.instance.DispatchEvent(ActionManager.Instance, ActionData.ACTION_OVER,"UIGamePanel playerAction CHI_PENG_HU"); 
                     EventManager.instance.DispatchEvent(ActionManager.Instance, ActionData.ACTION_SELECTED_CHI);

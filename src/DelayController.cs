@@ -34,7 +34,7 @@ public class DelayController : MonoBehaviour
             }
             else if (isDespawnOBJ)
             {
-                PoolManager.Pools["Game"].Despawn(transform);
+                PoolManager.Pools[GameConfig.POOL_NAME].Despawn(transform);
             }
             else if (isDestroyOBJ)
             {

@@ -263,7 +263,7 @@ public class GameManager : Singleton<GameManager>
 
         // These deal types discard the card on the table with no animation and do not dispatch
         // ACTION_OVER.
-        if (dealType == 2 || dealType == 3 || dealType == 5 || dealType == 6 || dealType == 7)
+        if (dealType == ActionData.CHI || dealType == ActionData.PENG || dealType == ActionData.WEI || dealType == ActionData.TI || dealType == ActionData.PAO)
         {
             if(GameUtil.IsShowLog)
                 GameUtil.LogError("  OnDealCardAction : "+dealType);
@@ -278,17 +278,17 @@ public class GameManager : Singleton<GameManager>
             cleanActionCard();
             return;
         }
-        // With no card on the table, only deal type 1 still dispatches ACTION_OVER, so any action
+        // With no card on the table, only GUO still dispatches ACTION_OVER, so any action
         // waiting on it is not left hanging.
         if (actioncard == null)
         {
-            if (dealType == 1)
+            if (dealType == ActionData.GUO)
             {
                 EventManager.instance.DispatchEvent(Singleton<ActionManager>.Instance, ActionData.ACTION_OVER, "GameManager OnChuPaiActionComp");
             }
             return;
         }
-        else if (dealType == 1)
+        else if (dealType == ActionData.GUO)
         {
             PlayerInfo info = RoomManager.Instance.GetPlayerInfoByID(actioncard.PlayerID);
             //出牌弹出

@@ -18,7 +18,7 @@ public class GameUtil
 
 	public static Transform GetGameObjectFromPool(string name, Transform parent)
 	{
-		Transform transform = PoolManager.Pools["Game"].Spawn(name);
+		Transform transform = PoolManager.Pools[GameConfig.POOL_NAME].Spawn(name);
 		transform.parent = parent.transform;
 		transform.localPosition = Vector3.zero;
 		transform.localScale = Vector3.one;
@@ -27,13 +27,13 @@ public class GameUtil
 
 	public static Transform PlayEffect(string name, GameObject parent, float delTime = 2f, Transform despawnParent = null)
 	{
-		Transform transform = PoolManager.Pools["Game"].Spawn(name);
+		Transform transform = PoolManager.Pools[GameConfig.POOL_NAME].Spawn(name);
 		if (delTime > 0f)
 		{
 			// Despawn is scheduled before reparenting. When it fires, the effect moves under
 			// despawnParent, or under the Engine transform when none is given, not under the spawn
 			// parent.
-			PoolManager.Pools["Game"].Despawn(transform, delTime, (!(despawnParent == null)) ? despawnParent : Engine.Instance.transform);
+			PoolManager.Pools[GameConfig.POOL_NAME].Despawn(transform, delTime, (!(despawnParent == null)) ? despawnParent : Engine.Instance.transform);
 		}
 		transform.parent = parent.transform;
 		transform.localPosition = Vector3.zero;
@@ -43,17 +43,17 @@ public class GameUtil
 
 	public static void DespawnToPool(Transform trans, Transform parent)
 	{
-		PoolManager.Pools["Game"].Despawn(trans, parent);
+		PoolManager.Pools[GameConfig.POOL_NAME].Despawn(trans, parent);
 	}
 
 	public static Transform PlayEffect(string name, GameObject parent, Vector3 position, float delTime = 2f)
 	{
-		Transform transform = PoolManager.Pools["Game"].Spawn(name);
+		Transform transform = PoolManager.Pools[GameConfig.POOL_NAME].Spawn(name);
 		if (delTime > 0f)
 		{
 			// Here despawned effects always return under TipsPanel, unlike the other overload,
 			// which can take a caller-supplied parent.
-			PoolManager.Pools["Game"].Despawn(transform, delTime, Engine.Instance.TipsPanel.transform);
+			PoolManager.Pools[GameConfig.POOL_NAME].Despawn(transform, delTime, Engine.Instance.TipsPanel.transform);
 		}
 		transform.parent = parent.transform;
 		transform.position = position;
@@ -63,7 +63,7 @@ public class GameUtil
 
 	public static Transform InstantiateFromPool(string name, GameObject parent, Vector3 position)
 	{
-		Transform transform = PoolManager.Pools["Game"].Spawn(name);
+		Transform transform = PoolManager.Pools[GameConfig.POOL_NAME].Spawn(name);
 		transform.parent = parent.transform;
 		transform.position = position;
 		transform.localScale = Vector3.one;

@@ -40,9 +40,9 @@ public class LabelTips : MonoBehaviour
 
     public static Transform GetTipObj()
     {
-        Transform obj = PathologicalGames.PoolManager.Pools["Game"].Spawn("LabelTip");
+        Transform obj = PathologicalGames.PoolManager.Pools[GameConfig.POOL_NAME].Spawn("LabelTip");
 
-        PathologicalGames.PoolManager.Pools["Game"].Despawn(obj, 1.5f, Engine.Instance.TipsPanel.transform);
+        PathologicalGames.PoolManager.Pools[GameConfig.POOL_NAME].Despawn(obj, 1.5f, Engine.Instance.TipsPanel.transform);
 
         return obj;
     }

@@ -405,7 +405,7 @@ public class PlayerManager : Singleton< PlayerManager> {
         HTTPRequest req = new HTTPRequest (new Uri (GameConfig.URL + "app/check_update"), HTTPMethods.Post, OnGetUpdateVersionBack);
         req.AddField ("plat",GameConfig.PLATFORM);
         req.AddField ("version",Application.version);
-        req.AddField ("code_version","0.0.1");
+        req.AddField ("code_version",GameConfig.CODE_VERSION);
         req.AddField ("channel","all");
         req.Send ();
     }

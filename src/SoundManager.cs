@@ -314,7 +314,7 @@ public class SoundManager : Singleton<SoundManager>
         }
         // Spawn a sound item from the pool
 
-        Transform trans = PathologicalGames.PoolManager.Pools["Game"].Spawn("SoundItem");
+        Transform trans = PathologicalGames.PoolManager.Pools[GameConfig.POOL_NAME].Spawn("SoundItem");
         trans.position = emitter.position;
         trans.parent = emitter;
 
@@ -329,7 +329,7 @@ public class SoundManager : Singleton<SoundManager>
         source.Play();
 
         // Despawn the sound item after the clip is over
-        PathologicalGames.PoolManager.Pools["Game"].Despawn(trans, clip.length);
+        PathologicalGames.PoolManager.Pools[GameConfig.POOL_NAME].Despawn(trans, clip.length);
 
         // Return the AudioSource reference
         return source;
@@ -349,7 +349,7 @@ public class SoundManager : Singleton<SoundManager>
     // Play a sound clip at a specific point (type 3)
     public AudioSource Play(AudioClip clip, Vector3 point, float volume, float pitch)
     {
-        Transform trans = PathologicalGames.PoolManager.Pools["Game"].Spawn("SoundItem");
+        Transform trans = PathologicalGames.PoolManager.Pools[GameConfig.POOL_NAME].Spawn("SoundItem");
         trans.position = point;
 
 
@@ -363,7 +363,7 @@ public class SoundManager : Singleton<SoundManager>
         source.Play();
 
         // Despawn the sound item after the clip is over
-        PathologicalGames.PoolManager.Pools["Game"].Despawn(trans, clip.length);
+        PathologicalGames.PoolManager.Pools[GameConfig.POOL_NAME].Despawn(trans, clip.length);
 
         // Return the AudioSource reference
         return source;
