@@ -36,7 +36,7 @@ public class CardArranger : Singleton<CardArranger>
                 handleCardsDict.Add(cardsPile[i], cards);
             }
         }
-        return Arrage();
+        return Arrange();
     }
 
     /// <summary>
@@ -62,14 +62,14 @@ public class CardArranger : Singleton<CardArranger>
                 handleCardsDict.Add(cardsPile[i], cards);
             }
         }
-        return Arrage();
+        return Arrange();
     }
 
     /// <summary>
     /// 整理排版,计算出的结果中，同组的牌放在一起,最后返回的数组将按组提出
     /// </summary>
     /// <returns></returns>
-    private List<int[]> Arrage()
+    private List<int[]> Arrange()
     {
         // Group IDs restart every call, so the first group is always 1.
         groupId = 0;
@@ -305,10 +305,10 @@ public class CardArranger : Singleton<CardArranger>
     }
 
     /// <summary>
-    /// Bubble sort by cardId, descending when isReserve is true. Strict comparisons keep equal IDs
+    /// Bubble sort by cardId, descending when isReverse is true. Strict comparisons keep equal IDs
     /// in their relative order.
     /// </summary>
-    public void CardsBubbleSort(List<CardData> arry, bool isReserve = false)
+    public void CardsBubbleSort(List<CardData> arry, bool isReverse = false)
     {
         //外循环只要循环length-1次
         for (int i = 0; i < arry.Count; i++)
@@ -316,7 +316,7 @@ public class CardArranger : Singleton<CardArranger>
             //内循环只要递减比较,因为已排好序的元素不用再比较了
             for (int j = 0; j < arry.Count - 1 - i; j++)
             {
-                if (!isReserve)
+                if (!isReverse)
                 {
                     if (arry[j].cardId > arry[j + 1].cardId)
                     {

@@ -8,7 +8,7 @@ public class GameManager : Singleton<GameManager>
     [HideInInspector]
     public HandCardView curChuCard;
     [HideInInspector]
-    public int CurCardCount = 0;
+    public int CurFollowCardId = 0;
     private GetCardView fanCardObj;
     private GetCardView chuCardObj;
 
@@ -183,7 +183,7 @@ public class GameManager : Singleton<GameManager>
     public void ActionFanPai(long Playerid, int Pai)
     {
         //跟牌
-        CurCardCount = Pai;
+        CurFollowCardId = Pai;
         PlayerInfo info = RoomManager.Instance.GetPlayerInfoByID(Playerid);
 
         Singleton<SoundManager>.Instance.PlayAudioCard(Pai,info.Gender);
@@ -403,7 +403,7 @@ public class GameManager : Singleton<GameManager>
     public void ActionChuPai(long Playerid, int Pai)
     {
         //跟牌
-        CurCardCount = Pai;
+        CurFollowCardId = Pai;
         //出牌
         PlayerInfo info = RoomManager.Instance.GetPlayerInfoByID(Playerid);
 

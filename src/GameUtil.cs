@@ -90,12 +90,12 @@ public class GameUtil
 	public static void ShowPopupTips(string msg, string type = "simple", Action okCallBack = null, Action closeCallBack = null)
 	{
 		ShowWindowData showWindowData = new ShowWindowData();
-		WindowContextData_CommonDailog windowContextData_CommonDailog = new WindowContextData_CommonDailog();
-		windowContextData_CommonDailog.msg = msg;
-		windowContextData_CommonDailog.open_type = type;
-		windowContextData_CommonDailog.cancelCallBack = closeCallBack;
-		windowContextData_CommonDailog.okCallBack = okCallBack;
-		showWindowData.contextData = windowContextData_CommonDailog;
+		WindowContextData_CommonDailog dialogData = new WindowContextData_CommonDailog();
+		dialogData.msg = msg;
+		dialogData.open_type = type;
+		dialogData.cancelCallBack = closeCallBack;
+		dialogData.okCallBack = okCallBack;
+		showWindowData.contextData = dialogData;
 		UICenterMasterManager.Instance.ShowWindow(WindowID.WindowID_PPocket_CommonDailog, showWindowData);
 	}
 

@@ -340,12 +340,12 @@ public class PlayerManager : Singleton< PlayerManager> {
     /// 获取一次历史比赛记录数据
     /// </summary>
     public void GetHistoryMatch(){
-        HTTPRequest req = new HTTPRequest (new Uri (GameConfig.URL + "user/record"), HTTPMethods.Post, OnGetGetHistoryMatchBack);
+        HTTPRequest req = new HTTPRequest (new Uri (GameConfig.URL + "user/record"), HTTPMethods.Post, OnGetHistoryMatchBack);
         req.AddField ("uuid", UUID);
         req.Send ();
     }
 
-    private void OnGetGetHistoryMatchBack (HTTPRequest req, HTTPResponse resp){
+    private void OnGetHistoryMatchBack (HTTPRequest req, HTTPResponse resp){
         if (resp == null) {
             return;
         }
@@ -361,7 +361,7 @@ public class PlayerManager : Singleton< PlayerManager> {
     /// </summary>
     public void GetSystemMSG(string type = "1"){
 
-        HTTPRequest req = new HTTPRequest (new Uri (GameConfig.URL + "app/newslist"), HTTPMethods.Post, OnGetGetSystemMSGBack);
+        HTTPRequest req = new HTTPRequest (new Uri (GameConfig.URL + "app/newslist"), HTTPMethods.Post, OnGetSystemMSGBack);
         if(GameUtil.IsShowLog)GameUtil.LogError(req.Uri.ToString());
         req.AddField ("plat",GameConfig.PLATFORM);
         req.AddField ("type",type);
@@ -369,11 +369,11 @@ public class PlayerManager : Singleton< PlayerManager> {
         req.Send ();
     }
 
-    private void OnGetGetSystemMSGBack (HTTPRequest req, HTTPResponse resp){
+    private void OnGetSystemMSGBack (HTTPRequest req, HTTPResponse resp){
         if (resp == null) {
             return;
         }
-        if(GameUtil.IsShowLog)GameUtil.LogError(" OnGetGetSystemMSGBack    Resp data : " + resp.DataAsText);
+        if(GameUtil.IsShowLog)GameUtil.LogError(" OnGetSystemMSGBack    Resp data : " + resp.DataAsText);
         JsonData msgData = JsonMapper.ToObject (new JsonReader (resp.DataAsText));
         if (resp.StatusCode == 200 && msgData["status"].ToString () == "1") {
 

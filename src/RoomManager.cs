@@ -42,7 +42,7 @@ public class RoomManager : Singleton<RoomManager>
     /// Stored so OnSocketConnected can send the same rules with the socket-level create request
     /// after the HTTP call has returned a server address.
     /// </summary>
-    public int[] createRoomRulse;
+    public int[] createRoomRules;
     private int createRoomType;
 
 	 public long MyPlayerId
@@ -75,8 +75,8 @@ public class RoomManager : Singleton<RoomManager>
     /// </summary>
     public string curJoinRoomID;
 
-    private float lastHearBeatReqTime;
-    private float lastHearBeatRespTime;
+    private float lastHeartBeatReqTime;
+    private float lastHeartBeatRespTime;
 
     private bool isShowDisconnect;
     private bool isRoomJoined;
@@ -314,10 +314,10 @@ public class RoomManager : Singleton<RoomManager>
 
         EventManager.instance.AddEventListener(ActionManager.Instance, ReOnline313Command.code.ToString(), OnReOnlineResponse);
 
-        EventManager.instance.AddEventListener(ActionManager.Instance, ActionData.GAME_OVER, OnGameOVer);
+        EventManager.instance.AddEventListener(ActionManager.Instance, ActionData.GAME_OVER, OnGameOver);
     }
 
-    private void OnGameOVer(params object[] args)
+    private void OnGameOver(params object[] args)
     {
         ExitGame();
     }
@@ -329,12 +329,12 @@ public class RoomManager : Singleton<RoomManager>
     /// </summary>
     private void OnSocketConnected(params object[] args)
     {
-        lastHearBeatReqTime = Time.time;
-        lastHearBeatRespTime = Time.time;
+        lastHeartBeatReqTime = Time.time;
+        lastHeartBeatRespTime = Time.time;
 
         if (string.IsNullOrEmpty(curJoinRoomID))
         {
-            RoomManager.Instance.CreateRoom(PlayerManager.Instance.PlayerID, createRoomRulse, createRoomType);
+            RoomManager.Instance.CreateRoom(PlayerManager.Instance.PlayerID, createRoomRules, createRoomType);
         }
         else
         {
@@ -355,7 +355,7 @@ public class RoomManager : Singleton<RoomManager>
         dict.Add("Duo", rules[2]);
         dict.Add("ZiMo", rules[3]);
         TalkingDataGA.OnEvent("TryCreateGame", dict);
-        createRoomRulse = rules;
+        createRoomRules = rules;
         curJoinRoomID = string.Empty;
         HTTPRequest req = new HTTPRequest(new Uri(GameConfig.URL + "game/create_room"), HTTPMethods.Post, OnCreateRoomBack);
         req.AddField("uuid", PlayerManager.Instance.UUID);
@@ -487,7 +487,7 @@ public class RoomManager : Singleton<RoomManager>
 
     private void OnHeartBeatResponse(params object[] args)
     {
-        lastHearBeatRespTime = Time.time;
+        lastHeartBeatRespTime = Time.time;
     }
 
     private void OnPingPongServeResponse(params object[] args)
@@ -502,7 +502,7 @@ public class RoomManager : Singleton<RoomManager>
     {
         // Offline means the last request is more than 20 seconds newer than the last response.
         // While requests keep being sent, this happens after about three missed pongs.
-        return lastHearBeatReqTime - lastHearBeatRespTime > 20f;
+        return lastHeartBeatReqTime - lastHeartBeatRespTime > 20f;
     }
 
     /// <summary>
@@ -514,15 +514,15 @@ public class RoomManager : Singleton<RoomManager>
     {
         if (isRoomJoined)
         {
-            if (Time.time - lastHearBeatReqTime > 10f)
+            if (Time.time - lastHeartBeatReqTime > 10f)
             {
-                lastHearBeatReqTime = Time.time;
+                lastHeartBeatReqTime = Time.time;
                 HeartBeat();
                 return;
             }
-            else if (Time.time - lastHearBeatReqTime > 6f)
+            else if (Time.time - lastHeartBeatReqTime > 6f)
             {
-                lastHearBeatReqTime = Time.time;
+                lastHeartBeatReqTime = Time.time;
                 HeartBeat();
             }
 
@@ -706,7 +706,7 @@ public class RoomManager : Singleton<RoomManager>
         curJoinRoomID = string.Empty;
 
         // Zeroing both times keeps IsOffline false until the next connect sets them again.
-        lastHearBeatReqTime = lastHearBeatRespTime =0f;
+        lastHeartBeatReqTime = lastHeartBeatRespTime =0f;
         isRoomJoined = false;
         UICenterMasterManager.Instance.HideAllWindow();
         UICenterMasterManager.Instance.ShowWindow(WindowID.WindowID_PPocket_MainBGContent);
@@ -775,7 +775,7 @@ public class RoomManager : Singleton<RoomManager>
     void HeartBeat()
     {
 
-        // Skipped while disconnected. lastHearBeatReqTime has already moved forward, so a gap in
+        // Skipped while disconnected. lastHeartBeatReqTime has already moved forward, so a gap in
         // responses keeps growing.
         if (!CommandManager.Instance.IsConnected)
         {

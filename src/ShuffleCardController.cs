@@ -597,16 +597,16 @@ public class ShuffleCardController : Singleton<ShuffleCardController>
     }
 
     /// <summary>
-    /// Bubble sort by cardId, ascending by default and descending when isReserve is true; equal ids
+    /// Bubble sort by cardId, ascending by default and descending when isReverse is true; equal ids
     /// keep their order.
     /// </summary>
-    public void CardsBubbleSort(List<CardData> arry,bool isReserve=false)
+    public void CardsBubbleSort(List<CardData> arry,bool isReverse=false)
     {
         for (int i = 0, iLen = arry.Count; i < iLen; i++)
         {
             for (int j = 0, jLen = arry.Count - 1 - i; j < jLen; j++)
             {
-                if (!isReserve)
+                if (!isReverse)
                 {
                     if (arry[j].cardId > arry[j + 1].cardId)
                     {

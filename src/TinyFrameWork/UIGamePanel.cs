@@ -2300,18 +2300,18 @@ namespace TinyFrameWork
         }
 
         /// <summary>
-        /// An in-place bubble sort, ascending by default and descending when isReserve is true.
+        /// An in-place bubble sort, ascending by default and descending when isReverse is true.
         /// Equal values keep their order. It takes O(n²) steps, and 0 or 1 items are left
         /// unchanged.
         /// </summary>
-        public void CardsBubbleSort(RepeatedField<int> arry, bool isReserve = false)
+        public void CardsBubbleSort(RepeatedField<int> arry, bool isReverse = false)
         {
 
             for (int i = 0; i < arry.Count; i++)
             {
                 for (int j = 0; j < arry.Count - 1 - i; j++)
                 {
-                    if (!isReserve)
+                    if (!isReverse)
                     {
                         if (arry[j] > arry[j + 1])
                         {
