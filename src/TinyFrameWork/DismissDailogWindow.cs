@@ -32,7 +32,7 @@ namespace TinyFrameWork
 			// has run.
 			this.psdUI = GameUtility.FindDeepChild<PrefabCreator>(base.gameObject, "PSD", true);
 			this.psdUI.PrefabPath = "UI/PSD/DismissDailog.psd";
-			this.psdUI.OnPrefabCreated = new Action(this.OnPSDUICreated);
+			this.psdUI.OnPrefabCreated = this.OnPSDUICreated;
 		}
 
 		protected override void InitWindowCoreData()

@@ -29,7 +29,7 @@ namespace TinyFrameWork
 			this.InitWindowCoreData();
 			this.psdUI = GameUtility.FindDeepChild<PrefabCreator>(base.gameObject, "PSD", true);
 			this.psdUI.PrefabPath = "UI/PSD/GameResult.psd";
-			this.psdUI.OnPrefabCreated = new Action(this.OnPSDUICreated);
+			this.psdUI.OnPrefabCreated = this.OnPSDUICreated;
 		}
 
 		protected override void InitWindowCoreData()
@@ -70,10 +70,10 @@ namespace TinyFrameWork
 			// Destroys last showing's rows before new ones are added; otherwise the grid would
 			// pile up duplicates.
 			this.reset();
-			WindowContextData_BalanceAll windowContextData_BalanceAll = contextData as WindowContextData_BalanceAll;
-			if (windowContextData_BalanceAll != null)
+			WindowContextData_BalanceAll balanceAllData = contextData as WindowContextData_BalanceAll;
+			if (balanceAllData != null)
 			{
-				this.respData = windowContextData_BalanceAll.resp;
+				this.respData = balanceAllData.resp;
 			}
 			else
 			{
@@ -86,18 +86,18 @@ namespace TinyFrameWork
 				GameUtil.LogError(this.respData);
 			}
 			this.updateTotalInfo();
-			Dictionary<string, object> dictionary = new Dictionary<string, object>();
-			dictionary.Add("RoomID", RoomManager.Instance.RoomID);
-			TalkingDataGA.OnEvent("GameResult", dictionary);
+			Dictionary<string, object> dict = new Dictionary<string, object>();
+			dict.Add("RoomID", RoomManager.Instance.RoomID);
+			TalkingDataGA.OnEvent("GameResult", dict);
 			this.txtRoomNumber.text = "游戏号：" + RoomManager.Instance.RoomID.ToString();
 		}
 
 		private void reset()
 		{
-			GameResultlPlayerView[] componentsInChildren = base.gameObject.GetComponentsInChildren<GameResultlPlayerView>();
-			for(int i = componentsInChildren.Length - 1; i >= 0; i--)
+			GameResultlPlayerView[] rows = base.gameObject.GetComponentsInChildren<GameResultlPlayerView>();
+			for(int i = rows.Length - 1; i >= 0; i--)
 			{
-				UnityEngine.Object.Destroy(componentsInChildren[i].gameObject);
+				UnityEngine.Object.Destroy(rows[i].gameObject);
 			}
 		}
 
@@ -108,13 +108,13 @@ namespace TinyFrameWork
 		/// </summary>
 		private void updateTotalInfo()
 		{
-			RepeatedField<BalanceAllBO> repeatedField = this.respData.Balans.Clone();
-			this.BubbleSort(repeatedField);
-			this.CreatePlayerInfo(repeatedField[0]);
-			this.CreatePlayerInfo(repeatedField[repeatedField.Count - 1]);
-			for(int i = 1; i < repeatedField.Count - 1; i++)
+			RepeatedField<BalanceAllBO> sortedBalances = this.respData.Balans.Clone();
+			this.BubbleSort(sortedBalances);
+			this.CreatePlayerInfo(sortedBalances[0]);
+			this.CreatePlayerInfo(sortedBalances[sortedBalances.Count - 1]);
+			for(int i = 1; i < sortedBalances.Count - 1; i++)
 			{
-				this.CreatePlayerInfo(repeatedField[i]);
+				this.CreatePlayerInfo(sortedBalances[i]);
 			}
 			this.psdView.spShooter1.gameObject.SetActive(false);
 			this.psdView.spShooter2.gameObject.SetActive(false);
@@ -126,17 +126,17 @@ namespace TinyFrameWork
 		{
 			// Each pooled row gets a fresh GameResultlPlayerView; reset destroys the rows, so
 			// components are not added twice to one live object.
-			Transform gameObjectFromPool = GameUtil.GetGameObjectFromPool("GameResultlPlayerInfo", this.gridPlayerGroup.transform);
-			GameResultlPlayerView gameResultlPlayerView = gameObjectFromPool.gameObject.AddComponent<GameResultlPlayerView>();
-			gameResultlPlayerView.txtID.text = "ID:" + balanceAllBO.Playerid;
-			gameResultlPlayerView.txtNickName.text = balanceAllBO.Nick;
-			gameResultlPlayerView.inputTotalScore.text = balanceAllBO.Point.ToString();
-			gameResultlPlayerView.inputHuCount.text = balanceAllBO.Hunum.ToString();
-			gameResultlPlayerView.inputSelfNum.text = balanceAllBO.Zimonum.ToString();
-			gameResultlPlayerView.inputShootCount.text = balanceAllBO.Paonum.ToString();
-			gameResultlPlayerView.texHead.gameObject.AddComponent<HeadTextureLoader>().LoadTexture(balanceAllBO.Head, balanceAllBO.Playerid.ToString(), 0);
+			Transform rowTrans = GameUtil.GetGameObjectFromPool("GameResultlPlayerInfo", this.gridPlayerGroup.transform);
+			GameResultlPlayerView rowView = rowTrans.gameObject.AddComponent<GameResultlPlayerView>();
+			rowView.txtID.text = "ID:" + balanceAllBO.Playerid;
+			rowView.txtNickName.text = balanceAllBO.Nick;
+			rowView.inputTotalScore.text = balanceAllBO.Point.ToString();
+			rowView.inputHuCount.text = balanceAllBO.Hunum.ToString();
+			rowView.inputSelfNum.text = balanceAllBO.Zimonum.ToString();
+			rowView.inputShootCount.text = balanceAllBO.Paonum.ToString();
+			rowView.texHead.gameObject.AddComponent<HeadTextureLoader>().LoadTexture(balanceAllBO.Head, balanceAllBO.Playerid.ToString(), 0);
 			// The creator badge shows only for the player whose id equals the room's creator id.
-			gameResultlPlayerView.spHouseholder.gameObject.SetActive(balanceAllBO.Playerid == RoomManager.Instance.RoomCreator);
+			rowView.spHouseholder.gameObject.SetActive(balanceAllBO.Playerid == RoomManager.Instance.RoomCreator);
 		}
 
 		/// <summary>

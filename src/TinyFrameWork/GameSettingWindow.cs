@@ -23,7 +23,7 @@ namespace TinyFrameWork
 			this.InitWindowCoreData();
 			this.psdUI = GameUtility.FindDeepChild<PrefabCreator>(base.gameObject, "PSD", true);
 			this.psdUI.PrefabPath = "UI/PSD/GameSetting.psd";
-			this.psdUI.OnPrefabCreated = new Action(this.OnPSDUICreated);
+			this.psdUI.OnPrefabCreated = this.OnPSDUICreated;
 		}
 
 		protected override void InitWindowCoreData()

@@ -44,22 +44,22 @@ namespace TinyFrameWork
             // The view is added to the created prefab root so its InitView paths, which start at
             // the prefab name, resolve from there.
             this.psdView = this.psdUI.gameObject.AddComponent<InvitCodeDailogView>();
-            this.psdView.btnConfirmClicked = new System.Action<UnityEngine.GameObject>(this.OnClickConfirm);
-            this.psdView.btnCancelClicked = new System.Action<UnityEngine.GameObject>(this.OnClickCancel);
+            this.psdView.btnConfirmClicked = this.OnClickConfirm;
+            this.psdView.btnCancelClicked = this.OnClickCancel;
             this.psdView.btnClearClicked = (obj) => { this.cleanAllTxt(); };
             // The paste button is wired to delete the last digit, the same as cleanOneTxt, not to
             // paste.
             this.psdView.btnPasteClicked = (obj) => { this.cleanOneTxt(); };
-            this.psdView.btnNumber0Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber1Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber2Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber3Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber4Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber5Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber6Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber7Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber8Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber9Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
+            this.psdView.btnNumber0Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber1Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber2Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber3Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber4Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber5Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber6Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber7Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber8Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber9Clicked = this.OnClickedNumber;
 
             this.labelList.Add(this.psdView.input1);
             this.labelList.Add(this.psdView.input2);

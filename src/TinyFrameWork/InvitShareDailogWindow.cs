@@ -37,9 +37,9 @@ namespace TinyFrameWork
         private void OnPSDUICreated()
         {
             this.psdView = this.psdUI.gameObject.AddComponent<InvitShareDailogView>();
-            this.psdView.btnConfirmClicked = new System.Action<UnityEngine.GameObject>(this.OnConfirmClicked);
-            this.psdView.btnPyqClicked = new System.Action<UnityEngine.GameObject>(this.OnbtnPyqClicked);
-            this.psdView.btnWechatClicked = new System.Action<UnityEngine.GameObject>(this.OnbtnWechatClicked);
+            this.psdView.btnConfirmClicked = this.OnConfirmClicked;
+            this.psdView.btnPyqClicked = this.OnbtnPyqClicked;
+            this.psdView.btnWechatClicked = this.OnbtnWechatClicked;
         }
 
         private void OnbtnWechatClicked(GameObject obj)

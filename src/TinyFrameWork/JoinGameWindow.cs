@@ -64,16 +64,16 @@ namespace TinyFrameWork
             };
             this.psdView.btnClearClicked = (obj) => { this.cleanAllTxt(); };
             this.psdView.btnPasteClicked = (obj) => { this.cleanOneTxt(); };
-            this.psdView.btnNumber0Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber1Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber2Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber3Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber4Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber5Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber6Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber7Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber8Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
-            this.psdView.btnNumber9Clicked = new System.Action<UnityEngine.GameObject>(this.OnClickedNumber);
+            this.psdView.btnNumber0Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber1Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber2Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber3Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber4Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber5Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber6Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber7Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber8Clicked = this.OnClickedNumber;
+            this.psdView.btnNumber9Clicked = this.OnClickedNumber;
 
             this.labelList.Add(this.psdView.input1);
             this.labelList.Add(this.psdView.input2);
@@ -126,11 +126,11 @@ namespace TinyFrameWork
         {
             for (int i = 0; i < msg.Length; i++)
             {
-                string a = msg[i].ToString();
+                string character = msg[i].ToString();
                 int thisInt = 0;
-                if (int.TryParse(a, out thisInt))
+                if (int.TryParse(character, out thisInt))
                 {
-                    this.setText(a);
+                    this.setText(character);
                 }
             }
         }

@@ -139,8 +139,8 @@ namespace TinyFrameWork
             EventManager.instance.AddEventListener(Singleton<ActionManager>.Instance, ChuPai304Command.code.ToString(), OnChuPaiComp);
             EventManager.instance.AddEventListener(Singleton<ActionManager>.Instance, FanPai305Command.code.ToString(), OnFanPaiComp);
             EventManager.instance.AddEventListener(Singleton<ActionManager>.Instance, DealPai306Command.code.ToString(), OnDealPaiComp);
-            EventManager.instance.AddEventListener(Singleton<ActionManager>.Instance, TipChiPengHu310Command.code.ToString(), OnTiChiPengHuAction);
-            EventManager.instance.AddEventListener(Singleton<ActionManager>.Instance, TipClose312Command.code.ToString(), OnTiCloseAction);
+            EventManager.instance.AddEventListener(Singleton<ActionManager>.Instance, TipChiPengHu310Command.code.ToString(), OnTipChiPengHuAction);
+            EventManager.instance.AddEventListener(Singleton<ActionManager>.Instance, TipClose312Command.code.ToString(), OnTipCloseAction);
             EventManager.instance.AddEventListener(Singleton<ActionManager>.Instance, ActionData.LOCAL_ACTION_LAST_FA_PAI.ToString(), OnLastFaPaiComp);
             EventManager.instance.AddEventListener(Singleton<ActionManager>.Instance, ActionData.LOCAL_ACTION_CHANGE_BG.ToString(), OnChangeBGAction);
             EventManager.instance.AddEventListener(Singleton<ActionManager>.Instance, ActionData.LOCAL_ACTION_FA_PAI.ToString(), OnShuffleCardAction);
@@ -362,12 +362,12 @@ namespace TinyFrameWork
         private void OnShuffleCardAction(params object[] args)
         {
 
-            int a = (int)args[0];
+            int cardsLeftToDeal = (int)args[0];
 
-            // The height works out to 32 + a, so a = 20 gives 52 and a = 0 gives 32.
+            // The height works out to 32 + cardsLeftToDeal, so 20 gives 52 and 0 gives 32.
             // OnReadyGameResponse starts the stack at 52, and OnFanPaiComp later sizes it from the
             // cards left.
-            spDeckCard.height = 52 - (20 - a);
+            spDeckCard.height = 52 - (20 - cardsLeftToDeal);
 
             if (!spDeckCard.gameObject.activeInHierarchy)
                 spDeckCard.gameObject.SetActive(true);
@@ -799,11 +799,11 @@ namespace TinyFrameWork
             return null;
         }
 
-        private void OnTiCloseAction(params object[] args)
+        private void OnTipCloseAction(params object[] args)
         {
 
             CancelAction();
-            EventManager.instance.DispatchEvent(Singleton<ActionManager>.Instance, ActionData.ACTION_OVER, "UIGamePanel OnTiCloseAction");
+            EventManager.instance.DispatchEvent(Singleton<ActionManager>.Instance, ActionData.ACTION_OVER, "UIGamePanel OnTipCloseAction");
 
         }
 
@@ -952,15 +952,15 @@ namespace TinyFrameWork
             {
                 if (Singleton<RoomManager>.Instance.IsMyPlayer(response.Playerid))
                 {
-                    EffectDeallPai(response.Cmdtype, objMyEffectPosition.gameObject);
+                    EffectDealPai(response.Cmdtype, objMyEffectPosition.gameObject);
                 }
                 else if (Singleton<RoomManager>.Instance.IsNextPlayer(response.Playerid))
                 {
-                    EffectDeallPai(response.Cmdtype, objNextEffectPosition.gameObject);
+                    EffectDealPai(response.Cmdtype, objNextEffectPosition.gameObject);
                 }
                 else if (Singleton<RoomManager>.Instance.IsPrePlayer(response.Playerid))
                 {
-                    EffectDeallPai(response.Cmdtype, objPreEffectPosition.gameObject);
+                    EffectDealPai(response.Cmdtype, objPreEffectPosition.gameObject);
                 }
 
                 // When FanHuPlayer is set, only that player pays Hunum coins to the winner.
@@ -1002,7 +1002,7 @@ namespace TinyFrameWork
                 PlayerInfo playerInfo = Singleton<RoomManager>.Instance.GetPlayerInfoByID(response.Playerid);
                 if (Singleton<RoomManager>.Instance.IsMyPlayer(response.Playerid))
                 {
-                    EffectDeallPai(response.Cmdtype, objMyEffectPosition.gameObject);
+                    EffectDealPai(response.Cmdtype, objMyEffectPosition.gameObject);
 
                     if (response.Cmdtype == ActionData.CHI)
                     {
@@ -1142,14 +1142,14 @@ namespace TinyFrameWork
                 }
                 else if (Singleton<RoomManager>.Instance.IsNextPlayer(response.Playerid))
                 {
-                    EffectDeallPai(response.Cmdtype, objNextEffectPosition.gameObject);
+                    EffectDealPai(response.Cmdtype, objNextEffectPosition.gameObject);
 
                     otherPlayerChiPengTiPaoWei(response.Cmdtype, objNextEffectPosition.gameObject, nextDeskGrid, response);
 
                 }
                 else if (Singleton<RoomManager>.Instance.IsPrePlayer(response.Playerid))
                 {
-                    EffectDeallPai(response.Cmdtype, objPreEffectPosition.gameObject);
+                    EffectDealPai(response.Cmdtype, objPreEffectPosition.gameObject);
 
                     otherPlayerChiPengTiPaoWei(response.Cmdtype, objPreEffectPosition.gameObject, preDeskGrid, response);
                 }
@@ -1325,7 +1325,7 @@ namespace TinyFrameWork
         /// HU uses its own effect with a 0 duration argument, and the other types use a 2 s effect.
         /// The animation prefix comes from GetActionTypeStr.
         /// </summary>
-        private void EffectDeallPai(int ctype, GameObject parent)
+        private void EffectDealPai(int ctype, GameObject parent)
         {
             Transform trans = null;
             if (ctype == ActionData.HU)
@@ -1431,7 +1431,7 @@ namespace TinyFrameWork
         /// The response is kept in actionResp because later button clicks read Chipai and
         /// Chipailist from it.
         /// </summary>
-        private void OnTiChiPengHuAction(params object[] args)
+        private void OnTipChiPengHuAction(params object[] args)
         {
             actionResp = args[0] as TipChiPengHuResponse;
 

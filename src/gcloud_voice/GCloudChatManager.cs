@@ -304,7 +304,7 @@ public class GCloudChatManager : Singleton<GCloudChatManager>
         s_strLog += "\r\n download file with ret==" + ret + " fileid=" + fileId + " downpath" + downloadpath;
     }
 
-    public void PlayReocrdFile()
+    public void PlayRecordFile()
     {
         if (m_ShareFileID == null)
         {
