@@ -41,8 +41,8 @@ public class GameSettingView : MonoBehaviour
 		this.btnOK = TinyFrameWork.GameUtility.FindDeepChild<UIButton>(base.gameObject, "GameSetting.psd/content/btnOK", true);
 		this.btnClose = TinyFrameWork.GameUtility.FindDeepChild<UIButton>(base.gameObject, "GameSetting.psd/content/btnClose", true);
 		// Assigning onClick replaces any earlier handler on that button rather than adding to it.
-		UIEventListener.Get(this.btnOK.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnOKButtonClicked);
-		UIEventListener.Get(this.btnClose.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnCloseButtonClicked);
+		UIEventListener.Get(this.btnOK.gameObject).onClick = this.OnbtnOKButtonClicked;
+		UIEventListener.Get(this.btnClose.gameObject).onClick = this.OnbtnCloseButtonClicked;
 	}
 	
 	private void OnEnable ()

@@ -88,20 +88,20 @@ public class InvitCodeDailogView : MonoBehaviour
 		this.btnNumber1 = TinyFrameWork.GameUtility.FindDeepChild<UIButton>(base.gameObject, "InvitCodeDailog.psd/content/numberGroup/btnNumber1", true);
 		this.textFrame = TinyFrameWork.GameUtility.FindDeepChild<UITexture>(base.gameObject, "InvitCodeDailog.psd/content/textFrame", true);
 		// Each assignment replaces any onClick handler set earlier on the same button.
-		UIEventListener.Get(this.btnCancel.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnCancelButtonClicked);
-		UIEventListener.Get(this.btnConfirm.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnConfirmButtonClicked);
-		UIEventListener.Get(this.btnPaste.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnPasteButtonClicked);
-		UIEventListener.Get(this.btnClear.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnClearButtonClicked);
-		UIEventListener.Get(this.btnNumber0.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnNumber0ButtonClicked);
-		UIEventListener.Get(this.btnNumber9.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnNumber9ButtonClicked);
-		UIEventListener.Get(this.btnNumber8.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnNumber8ButtonClicked);
-		UIEventListener.Get(this.btnNumber7.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnNumber7ButtonClicked);
-		UIEventListener.Get(this.btnNumber6.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnNumber6ButtonClicked);
-		UIEventListener.Get(this.btnNumber5.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnNumber5ButtonClicked);
-		UIEventListener.Get(this.btnNumber4.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnNumber4ButtonClicked);
-		UIEventListener.Get(this.btnNumber3.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnNumber3ButtonClicked);
-		UIEventListener.Get(this.btnNumber2.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnNumber2ButtonClicked);
-		UIEventListener.Get(this.btnNumber1.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnNumber1ButtonClicked);
+		UIEventListener.Get(this.btnCancel.gameObject).onClick = this.OnbtnCancelButtonClicked;
+		UIEventListener.Get(this.btnConfirm.gameObject).onClick = this.OnbtnConfirmButtonClicked;
+		UIEventListener.Get(this.btnPaste.gameObject).onClick = this.OnbtnPasteButtonClicked;
+		UIEventListener.Get(this.btnClear.gameObject).onClick = this.OnbtnClearButtonClicked;
+		UIEventListener.Get(this.btnNumber0.gameObject).onClick = this.OnbtnNumber0ButtonClicked;
+		UIEventListener.Get(this.btnNumber9.gameObject).onClick = this.OnbtnNumber9ButtonClicked;
+		UIEventListener.Get(this.btnNumber8.gameObject).onClick = this.OnbtnNumber8ButtonClicked;
+		UIEventListener.Get(this.btnNumber7.gameObject).onClick = this.OnbtnNumber7ButtonClicked;
+		UIEventListener.Get(this.btnNumber6.gameObject).onClick = this.OnbtnNumber6ButtonClicked;
+		UIEventListener.Get(this.btnNumber5.gameObject).onClick = this.OnbtnNumber5ButtonClicked;
+		UIEventListener.Get(this.btnNumber4.gameObject).onClick = this.OnbtnNumber4ButtonClicked;
+		UIEventListener.Get(this.btnNumber3.gameObject).onClick = this.OnbtnNumber3ButtonClicked;
+		UIEventListener.Get(this.btnNumber2.gameObject).onClick = this.OnbtnNumber2ButtonClicked;
+		UIEventListener.Get(this.btnNumber1.gameObject).onClick = this.OnbtnNumber1ButtonClicked;
 	}
 	
 	private void OnEnable ()

@@ -26,9 +26,9 @@ public class InvitShareDailogView : MonoBehaviour
 		this.btnWechat = TinyFrameWork.GameUtility.FindDeepChild<UIButton>(base.gameObject, "InvitShareDailog.psd/content/btnWechat", true);
 		this.btnConfirm = TinyFrameWork.GameUtility.FindDeepChild<UIButton>(base.gameObject, "InvitShareDailog.psd/content/btnConfirm", true);
 		// Each assignment replaces any earlier onClick handler on the button.
-		UIEventListener.Get(this.btnPyq.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnPyqButtonClicked);
-		UIEventListener.Get(this.btnWechat.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnWechatButtonClicked);
-		UIEventListener.Get(this.btnConfirm.gameObject).onClick = new UIEventListener.VoidDelegate(this.OnbtnConfirmButtonClicked);
+		UIEventListener.Get(this.btnPyq.gameObject).onClick = this.OnbtnPyqButtonClicked;
+		UIEventListener.Get(this.btnWechat.gameObject).onClick = this.OnbtnWechatButtonClicked;
+		UIEventListener.Get(this.btnConfirm.gameObject).onClick = this.OnbtnConfirmButtonClicked;
 	}
 	
 	private void OnEnable ()
