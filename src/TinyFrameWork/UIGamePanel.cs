@@ -1100,16 +1100,16 @@ namespace TinyFrameWork
                             DeskCardView deskCard = card.GetComponent<DeskCardView>();
                             deskCard.SetCardView(response.Playerid, response.Pai);
 
-                            DeskCardView[] gameObjs = destinationCardGroup.GetComponentsInChildren<DeskCardView>();
-                            if (GameUtil.IsShowLog) GameUtil.LogError("   Find My Desk Card count : " + gameObjs.Length);
+                            DeskCardView[] deskCards = destinationCardGroup.GetComponentsInChildren<DeskCardView>();
+                            if (GameUtil.IsShowLog) GameUtil.LogError("   Find My Desk Card count : " + deskCards.Length);
 
                             // A PAO that lands on an existing group switches every card in that
                             // group to the special view, including the card just added.
                             if (response.Cmdtype == ActionData.PAO)
                             {
-                                for (int i = 0; i < gameObjs.Length; i++)
+                                for (int i = 0; i < deskCards.Length; i++)
                                 {
-                                    gameObjs[i].SetSPView();
+                                    deskCards[i].SetSPView();
                                 }
                             }
                         }
@@ -1209,20 +1209,20 @@ namespace TinyFrameWork
                         }
 
 
-                        DeskCardView[] gameObjs = destinationCardGroup.GetComponentsInChildren<DeskCardView>();
+                        DeskCardView[] deskCards = destinationCardGroup.GetComponentsInChildren<DeskCardView>();
 
-                        if (GameUtil.IsShowLog) GameUtil.LogError("   Find Desk Card count : " + gameObjs.Length);
+                        if (GameUtil.IsShowLog) GameUtil.LogError("   Find Desk Card count : " + deskCards.Length);
 
                         if (resp.Cmdtype == ActionData.TI || resp.Cmdtype == ActionData.SHUANGLONGQIANZHU)
                         {
-                            for (int i = 0; i < gameObjs.Length; i++)
+                            for (int i = 0; i < deskCards.Length; i++)
                             {
-                                gameObjs[i].SetHideCard();
+                                deskCards[i].SetHideCard();
                             }
 
                             // After every card is hidden, the first card of the group gets the
                             // special view.
-                            gameObjs[0].SetSPView();
+                            deskCards[0].SetSPView();
                         }
 
                     }
@@ -1232,23 +1232,23 @@ namespace TinyFrameWork
                         DeskCardView deskCard = card.GetComponent<DeskCardView>();
                         deskCard.SetCardView(resp.Playerid, resp.Pai);
 
-                        DeskCardView[] gameObjs = destinationCardGroup.GetComponentsInChildren<DeskCardView>();
+                        DeskCardView[] deskCards = destinationCardGroup.GetComponentsInChildren<DeskCardView>();
 
-                        if (GameUtil.IsShowLog) GameUtil.LogError("   Find Desk Card count : " + gameObjs.Length);
+                        if (GameUtil.IsShowLog) GameUtil.LogError("   Find Desk Card count : " + deskCards.Length);
 
                         if (resp.Cmdtype == ActionData.TI || resp.Cmdtype == ActionData.SHUANGLONGQIANZHU)
                         {
-                            for (int i = 0; i < gameObjs.Length; i++)
+                            for (int i = 0; i < deskCards.Length; i++)
                             {
-                                gameObjs[i].SetHideCard();
+                                deskCards[i].SetHideCard();
                             }
-                            gameObjs[0].SetSPView();
+                            deskCards[0].SetSPView();
                         }
                         else
                         {
-                            for (int i = 0; i < gameObjs.Length; i++)
+                            for (int i = 0; i < deskCards.Length; i++)
                             {
-                                gameObjs[i].SetSPView();
+                                deskCards[i].SetSPView();
                             }
                         }
                     }
@@ -1618,7 +1618,7 @@ namespace TinyFrameWork
             if (GameUtil.IsShowLog) GameUtil.LogError("OnLastFaPaiComp blankPlayerInfo: " + blankPlayerInfo);
 
             Transform trans = GameUtil.InstantiateFromPool("GetCard", objDeck, Vector3.zero);
-            GameObject gotCardView = trans.gameObject;
+            GameObject gotCardObj = trans.gameObject;
             gotCardTweenPos = trans.gameObject.GetComponent<TweenPosition>();
             GetCardView gotCard = trans.GetComponent<GetCardView>();
             // The blank player's gender picks the voice, so blankPlayerInfo must not be null here.
@@ -1633,7 +1633,7 @@ namespace TinyFrameWork
 
             if (blankPlayerInfo == Singleton<RoomManager>.Instance.MyPlayerInfo)
             {
-                gotCardView.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, 0));
+                gotCardObj.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, 0));
                 gotCardTweenPos.from = new Vector3(30, 0, 0);
                 gotCardTweenPos.to = new Vector3(30, -156, 0);
 
@@ -1641,12 +1641,12 @@ namespace TinyFrameWork
             }
             else if (blankPlayerInfo == Singleton<RoomManager>.Instance.MyNextPlayerInfo)
             {
-                gotCardView.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, 90f));
+                gotCardObj.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, 90f));
                 gotCardTweenPos.to = new Vector3(229, 0, 0);
             }
             else if (blankPlayerInfo == Singleton<RoomManager>.Instance.MyPrePlayerInfo)
             {
-                gotCardView.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, 90f));
+                gotCardObj.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, 90f));
                 gotCardTweenPos.to = new Vector3(-181, 0, 0);
             }
             else
@@ -1668,7 +1668,7 @@ namespace TinyFrameWork
                     // has faded out over it.
                     lastCardTrans.gameObject.SetActive(false);
 
-                    TweenAlpha tweenAlpha = gotCardView.AddComponent<TweenAlpha>();
+                    TweenAlpha tweenAlpha = gotCardObj.AddComponent<TweenAlpha>();
                     tweenAlpha.from = 1;
                     tweenAlpha.to = 0;
                     // Both tweens wait 1.8 s, so the card stays readable before it moves into the
@@ -1677,7 +1677,7 @@ namespace TinyFrameWork
                     tweenAlpha.duration = 0.35f;
                     tweenAlpha.PlayForward();
 
-                    TweenPosition tween = gotCardView.AddComponent<TweenPosition>();
+                    TweenPosition tween = gotCardObj.AddComponent<TweenPosition>();
                     tween.from = gotCard.transform.localPosition;
                     // The target is the new hand card's position, 13 units higher, in the flying
                     // card's parent space.
@@ -1708,32 +1708,32 @@ namespace TinyFrameWork
                 }
                 else if (blankPlayerInfo == Singleton<RoomManager>.Instance.MyNextPlayerInfo)
                 {
-                    OnOtherLastPaiShowed(gotCardView.gameObject, gotCard.gameObject, 1);
+                    OnOtherLastPaiShowed(gotCardObj, gotCard.gameObject, 1);
                 }
                 else if (blankPlayerInfo == Singleton<RoomManager>.Instance.MyPrePlayerInfo)
                 {
-                    OnOtherLastPaiShowed(gotCardView.gameObject, gotCard.gameObject, 2);
+                    OnOtherLastPaiShowed(gotCardObj, gotCard.gameObject, 2);
                 }
 
             });
 
             // The object is activated after all tweens and callbacks are set, so none are missed.
-            gotCardView.SetActive(true);
+            gotCardObj.SetActive(true);
         }
 
         /// <summary>
         /// After 1.8 s the card turns upright, fades out and slides to the player's view, 40 units
         /// to the right, all over 0.7 s. Then the queue is released and the card destroyed.
         /// </summary>
-        private void OnOtherLastPaiShowed(GameObject gotCardView, GameObject gotCard, int index)
+        private void OnOtherLastPaiShowed(GameObject gotCardObj, GameObject gotCard, int index)
         {
-            TweenRotation tweenRot = gotCardView.AddComponent<TweenRotation>();
+            TweenRotation tweenRot = gotCardObj.AddComponent<TweenRotation>();
             tweenRot.to = new Vector3(0, 0, 0);
             tweenRot.delay = 1.8f;
             tweenRot.duration = 0.7f;
             tweenRot.PlayForward();
 
-            TweenAlpha tweenAlpha = gotCardView.AddComponent<TweenAlpha>();
+            TweenAlpha tweenAlpha = gotCardObj.AddComponent<TweenAlpha>();
             tweenAlpha.from = 1;
             tweenAlpha.to = 0;
             tweenAlpha.delay = 1.8f;
@@ -1741,7 +1741,7 @@ namespace TinyFrameWork
             tweenAlpha.PlayForward();
 
 
-            TweenPosition tween = gotCardView.AddComponent<TweenPosition>();
+            TweenPosition tween = gotCardObj.AddComponent<TweenPosition>();
             tween.from = gotCard.transform.localPosition;
             tween.to = gotCard.transform.parent.InverseTransformPoint(playerViewDict[index].transform.position) + Vector3.right * 40f;
             tween.delay = 1.8f;
@@ -1751,7 +1751,7 @@ namespace TinyFrameWork
             tween.SetOnFinished(() =>
             {
                 EventManager.instance.DispatchEvent(Singleton<ActionManager>.Instance, ActionData.ACTION_OVER, "UIGamePanel OnFaPaiComp");
-                Destroy(gotCardView);
+                Destroy(gotCardObj);
             });
         }
 
@@ -1761,17 +1761,17 @@ namespace TinyFrameWork
         /// </summary>
         private void RecoveryHandCards(RepeatedField<int> hadpais, GameObject handRoot)
         {
-            HandCardView[] GameObjs = this.gameObject.GetComponentsInChildren<HandCardView>();
+            HandCardView[] oldHandCards = this.gameObject.GetComponentsInChildren<HandCardView>();
 
             if (hadpais.Count > 0)
             {
                 //delete old 
-                if (GameObjs.Length > 0)
+                if (oldHandCards.Length > 0)
                 {
                     // Old hand cards are destroyed from the end, but Destroy only takes effect at
                     // the end of the frame. They still exist while the new ones are added.
-                    for (int i = GameObjs.Length - 1; i >= 0; i--)
-                        Destroy(GameObjs[i].gameObject);
+                    for (int i = oldHandCards.Length - 1; i >= 0; i--)
+                        Destroy(oldHandCards[i].gameObject);
                 }
                 Singleton<ShuffleCardController>.Instance.SortGroupByPosition();
 
@@ -1784,8 +1784,8 @@ namespace TinyFrameWork
                     for (int j = 0; j < handList[i].Length; j++)
                     {
                         Transform card = GameUtil.InstantiateFromPool("HandCard", Singleton<ShuffleCardController>.Instance.cardGroups[i].cardGrid.gameObject, Vector3.zero);
-                        HandCardView cardGO = card.GetComponent<HandCardView>();
-                        cardGO.SetCardView(Singleton<RoomManager>.Instance.MyPlayerId, handList[i][j]);
+                        HandCardView cardView = card.GetComponent<HandCardView>();
+                        cardView.SetCardView(Singleton<RoomManager>.Instance.MyPlayerId, handList[i][j]);
                     }
 
                     Singleton<ShuffleCardController>.Instance.cardGroups[i].cardGrid.repositionNow = true;
@@ -1794,8 +1794,8 @@ namespace TinyFrameWork
             }
             else
             {
-                for (int i = GameObjs.Length - 1; i >= 0; i--)
-                    Destroy(GameObjs[i].gameObject);
+                for (int i = oldHandCards.Length - 1; i >= 0; i--)
+                    Destroy(oldHandCards[i].gameObject);
             }
 
         }
@@ -1805,8 +1805,8 @@ namespace TinyFrameWork
             for (int i = 0; i < guopais.Count; i++)
             {
                 Transform card = GameUtil.InstantiateFromPool("TrashCard", trashGrid.gameObject, Vector3.zero);
-                TrashCardView cardGO = card.GetComponent<TrashCardView>();
-                cardGO.SetCardView(playerId, guopais[i]);
+                TrashCardView cardView = card.GetComponent<TrashCardView>();
+                cardView.SetCardView(playerId, guopais[i]);
             }
 
             trashGrid.repositionNow = true;
@@ -1825,14 +1825,14 @@ namespace TinyFrameWork
                 {
 
                     Transform card = GameUtil.InstantiateFromPool("DeskCard", cardGroup.gameObject, Vector3.zero);
-                    DeskCardView cardGO = card.GetComponent<DeskCardView>();
-                    cardGO.SetCardView(playerId, pailist[i].Pais[j]);
+                    DeskCardView cardView = card.GetComponent<DeskCardView>();
+                    cardView.SetCardView(playerId, pailist[i].Pais[j]);
 
                     if (j != 0)
                     {
                         if (pailist[i].Index == ActionData.WEI || pailist[i].Index == ActionData.TI)
                         {
-                            cardGO.cardSP.spriteName = "card_black_small";
+                            cardView.cardSP.spriteName = "card_black_small";
                         }
                     }
                 }
@@ -2071,11 +2071,11 @@ namespace TinyFrameWork
 
         private void cleanEffect()
         {
-            var gameObjs = this.gameObject.GetComponentsInChildren<ActionEffectView>();
-            if (gameObjs.Length > 0)
+            var deskCards = this.gameObject.GetComponentsInChildren<ActionEffectView>();
+            if (deskCards.Length > 0)
             {
-                for (int i = gameObjs.Length - 1; i >= 0; i--)
-                    Destroy(gameObjs[i].gameObject);
+                for (int i = deskCards.Length - 1; i >= 0; i--)
+                    Destroy(deskCards[i].gameObject);
             }
         }
 
