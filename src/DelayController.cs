@@ -56,7 +56,7 @@ public class DelayController : MonoBehaviour
 
     public static DelayController Delay(GameObject obj, System.Action<GameObject> callBack, float delayTime = 0f)
     {
-        DelayController currentObj = obj.gameObject.AddComponent<DelayController>();
+        DelayController currentObj = obj.AddComponent<DelayController>();
 
         currentObj.CompleteCallBack = callBack;
 

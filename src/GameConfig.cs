@@ -41,9 +41,7 @@ public class GameConfig {
 	public static string[] ACTION_NAME_ARR = new string[]{"", "", "吃", "碰", "胡", "偎", "提", "跑"};
 	public static string PLATFORM {
 		get {
-			string platform = string.Empty;
-			platform = "ANDROID";
-			return platform;
+			return "ANDROID";
 		}
 	}
-};
+}

@@ -33,7 +33,7 @@ public class GameUtil
 			// Despawn is scheduled before reparenting. When it fires, the effect moves under
 			// despawnParent, or under the Engine transform when none is given, not under the spawn
 			// parent.
-			PoolManager.Pools[GameConfig.POOL_NAME].Despawn(transform, delTime, (!(despawnParent == null)) ? despawnParent : Engine.Instance.transform);
+			PoolManager.Pools[GameConfig.POOL_NAME].Despawn(transform, delTime, despawnParent != null ? despawnParent : Engine.Instance.transform);
 		}
 		transform.parent = parent.transform;
 		transform.localPosition = Vector3.zero;
